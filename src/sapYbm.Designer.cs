@@ -1,4 +1,3 @@
-using DBAccess;
 namespace CalvaNix {
     partial class sapYbm : sapForm {
         /// <summary> 
