@@ -29,7 +29,7 @@ namespace CalvaNix
         {
             this.components = new System.ComponentModel.Container();
             this.treeView1 = new System.Windows.Forms.TreeView();
-            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.imageList1 = new System.Windows.Forms.ImageList();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
