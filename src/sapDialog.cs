@@ -1,21 +1,30 @@
-// TEMPORARY build skeleton: replaced by the real class.
-using System;
-using System.Drawing;
-using System.Windows.Forms;
 namespace CalvaNix
 {
-    public class sapDialog : sapBase { }
-    public class sapDLogon : sapDialog {
-        public System.Windows.Forms.TextBox textBox1 = new System.Windows.Forms.TextBox();
-        public System.Windows.Forms.CheckBox checkBox1 = new System.Windows.Forms.CheckBox();
-        public System.Windows.Forms.Button ButtonOK = new System.Windows.Forms.Button();
-        public System.Windows.Forms.Button ButtonCancel = new System.Windows.Forms.Button();
-    }
-    public class sapDHelp : sapDialog {
-        public System.Windows.Forms.TextBox DummyText = new System.Windows.Forms.TextBox();
-        public System.Windows.Forms.TextBox textBox1 = new System.Windows.Forms.TextBox();
-        public System.Windows.Forms.Label label4 = new System.Windows.Forms.Label();
-        public System.Windows.Forms.Button ButtonOK = new System.Windows.Forms.Button();
-    }
-    public class sapDPreview : sapDialog { public bool bInsatu; public sapDPreview(sacDPrint o, sacStrLst b, System.Drawing.Printing.PrintDocument pd, int kara, int made){} }
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// ダイアログ画面の基底クラス
+	/// </summary>
+	/// <remarks>
+	/// 枠は固定、最大化・最小化ボタンなし、親画面の中央に開く。
+	/// KeyPreview により F9/F12 などのキーは入力部品より先にフォームへ届き、
+	/// sacDialog.Form_KeyDown で処理される。
+	/// </remarks>
+	public class sapDialog : sapBase
+	{
+		/// <summary>
+		/// フォーム生成
+		/// </summary>
+		public sapDialog()
+		{
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.KeyPreview = true;
+		}
+	}
 }
