@@ -1,12 +1,19 @@
-// TEMPORARY build skeleton: replaced by the real class.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 namespace CalvaNix
 {
+    /// <summary>
+    /// 入力部品（sapDPrint の画面で使う）。枠組みの TextBox / RadioButton / ComboBox そのもので、
+    /// 「is TextBox」などの判定もそのまま通る。
+    /// </summary>
     public class sacText : TextBox { }
     public class sacRadio : RadioButton { }
     public class sacCombo : ComboBox { }
+
+    /// <summary>
+    /// 印刷画面の型（sacForm / sacDialog の Prt）。この住所録には印刷を持つ業務画面が無く、名前だけが使われる。
+    /// </summary>
     public class sacPrint { }
 
     /// <summary>

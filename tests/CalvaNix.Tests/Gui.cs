@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace CalvaNix.Tests
+{
+    /// <summary>
+    /// Starts the program's main window as Program.Main does and answers its modal dialogs from a
+    /// queue, so tests go through the program's own menus, dialogs and licence box.
+    /// </summary>
+    static class Gui
+    {
+        static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        static System.Windows.Forms.Timer timer;
+        public static readonly string Dir = Application.StartupPath;
+
+        static Gui()
+        {
+            // As Program.Main: every file name gets the program's folder in front, once.
+            for (int i = 0; i < REC.GFileName.Length; i++)
+                REC.GFileName[i] = Dir + REC.GFileName[i];
+        }
+
+        /// <summary>Runs body on one UI thread and rethrows what it threw.</summary>
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var t = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception e) { error = e; }
+                finally { answers.Clear(); timer?.Dispose(); timer = null; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Empties the Data folder and the INI file: a first start.</summary>
+        public static void Reset()
+        {
+            if (Directory.Exists(Path.Combine(Dir, "Data")))
+                Directory.Delete(Path.Combine(Dir, "Data"), true);
+            foreach (string f in Directory.GetFiles(Dir, "*.ini").Concat(Directory.GetFiles(Dir, "*.INI")).Concat(Directory.GetFiles(Dir, "*.Ini")))
+                File.Delete(f);
+        }
+
+        /// <summary>Queues the answer to the next modal dialog that opens.</summary>
+        public static void Answer(Action<Form> a)
+        {
+            answers.Enqueue(a);
+            if (timer == null)
+            {
+                timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                    if (f != null && answers.Count > 0)
+                        answers.Dequeue()(f);
+                };
+                timer.Start();
+            }
+        }
+
+        /// <summary>Presses a message box's button.</summary>
+        public static void Press(DialogResult r) { Answer(f => f.DialogResult = r); }
+
+        /// <summary>Chooses a file or a folder in the framework's file and folder dialogs.</summary>
+        public static void Pick(string path)
+        {
+            Answer(f =>
+            {
+                object d = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                if (d is FileDialog fd) fd.FileName = path;
+                else ((FolderBrowserDialog)d).SelectedPath = path;
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        /// <summary>Starts sapMain, passing ID認証 through its own trial box.</summary>
+        public static sapMain Start()
+        {
+            Answer(f =>
+            {
+                var logon = (sapDLogon)f;
+                logon.checkBox1.Checked = true;
+                logon.ButtonOK.PerformClick();
+            });
+            var main = new sapMain();
+            main.Show();
+            Pump();
+            return main;
+        }
+
+        /// <summary>Lets queued window messages run.</summary>
+        public static void Pump(int ms = 300)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        /// <summary>Clicks a menu item, tool or button through its own Click event.</summary>
+        public static void Click(ToolStripItem item) { item.PerformClick(); Pump(100); }
+    }
+}
