@@ -1,3 +1,4 @@
+using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Xunit;
@@ -36,6 +37,27 @@ namespace CalvaNix.Tests
             var printed = Preview("print");
             Assert.Equal((3, "3 / 3", true), printed);
             Assert.False(Preview("close").insatu);
+        }
+
+        // The logon dialog with a dummy owner as Tag; act runs once it is up.
+        static string Logon(Action<sapDLogon> act)
+        {
+            using (var owner = new Form())
+            {
+                var dlg = new sapDLogon { Tag = owner };
+                dlg.Shown += (s, e) => dlg.BeginInvoke((MethodInvoker)(() => act(dlg)));
+                dlg.ShowDialog();
+                return dlg.fRetCd;
+            }
+        }
+
+        [Fact]
+        public void Logon_trial_OK_passes_without_storing_and_cancel_returns_empty()
+        {
+            string before = Common.ReadIni("VersionInfo", "NinsyouID", "JSRSYS.INI");
+            Assert.Equal("NinsyouOK", Logon(d => { d.checkBox1.Checked = true; d.ButtonOK.PerformClick(); }));
+            Assert.Equal("", Logon(d => d.ButtonCancel.PerformClick()));
+            Assert.Equal(before, Common.ReadIni("VersionInfo", "NinsyouID", "JSRSYS.INI"));
         }
     }
 }
