@@ -299,7 +299,7 @@ namespace CalvaNix
                             goto NG;
                         }
 
-                        if (Common.Mid(Wrkx, 1, 3) != "ZALRAVEX")
+                        if (Common.Mid(Wrkx, 1, 3) != "ZAL")
                         {
                             ((TextBox)FDNo[1, 0]).Text = "";
                             goto NG;

@@ -16,6 +16,7 @@ namespace CalvaNix.Tests
     {
         static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         static System.Windows.Forms.Timer timer;
+        static bool busy;
         public static readonly string Dir = Application.StartupPath;
 
         static Gui()
@@ -33,7 +34,7 @@ namespace CalvaNix.Tests
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
-                finally { answers.Clear(); timer?.Dispose(); timer = null; }
+                finally { answers.Clear(); timer?.Dispose(); timer = null; busy = false; }
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
@@ -58,11 +59,17 @@ namespace CalvaNix.Tests
             if (timer == null)
             {
                 timer = new System.Windows.Forms.Timer { Interval = 100 };
+                // The answer runs after the tick returns: a dialog it opens runs its own loop, in
+                // which this timer must tick again.
                 timer.Tick += (s, e) =>
                 {
                     Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-                    if (f != null && answers.Count > 0)
-                        answers.Dequeue()(f);
+                    if (f != null && answers.Count > 0 && !busy)
+                    {
+                        Action<Form> a = answers.Dequeue();
+                        busy = true;
+                        f.BeginInvoke((Action)(() => { busy = false; a(f); }));
+                    }
                 };
                 timer.Start();
             }
@@ -70,6 +77,16 @@ namespace CalvaNix.Tests
 
         /// <summary>Presses a message box's button.</summary>
         public static void Press(DialogResult r) { Answer(f => f.DialogResult = r); }
+
+        /// <summary>Presses a message box's button and hands its text to seen.</summary>
+        public static void Press(DialogResult r, Action<string> seen)
+        {
+            Answer(f =>
+            {
+                seen((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = r;
+            });
+        }
 
         /// <summary>Chooses a file or a folder in the framework's file and folder dialogs.</summary>
         public static void Pick(string path)
