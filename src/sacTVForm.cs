@@ -1770,6 +1770,8 @@ namespace CalvaNix {
 		#region フォーム関連
 		public	void				Form_KeyDown(Object sender ,KeyEventArgs e) {
 			Keys key=e.KeyCode;
+			// ツリーのラベル編集中のキーは編集枠のもの（Mono では編集枠も KeyPreview に掛かる）。
+			if(tvList.SelectedNode!=null && tvList.SelectedNode.IsEditing) {return;}
 			
 			if(key==Keys.Tab) {
 				if(e.Shift) {
