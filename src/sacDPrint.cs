@@ -88,11 +88,11 @@ namespace CalvaNix
 
             //末尾のスペースをカット
             int tLen = fSAdd1.Length;
-            // Trailing full-width spaces are cut from the first sender address line. The second
-            // line is cut by one character each time to keep both lines the same length.
+            // Trailing full-width spaces that both sender address lines share are cut, so both
+            // keep the same length and no character of the second line is lost.
             for (int tI = tLen; tI > 0; tI--)
             {
-                if (fSAdd1.Substring(tI - 1, 1) == "　")
+                if (fSAdd1.Substring(tI - 1, 1) == "　" && fSAdd2.Substring(tI - 1, 1) == "　")
                 {
                     fSAdd1 = fSAdd1.Substring(0, (fSAdd1.Length - 1));
                     fSAdd2 = fSAdd2.Substring(0, (fSAdd2.Length - 1));
@@ -814,6 +814,12 @@ namespace CalvaNix
             // Fills the paper and tray lists for the chosen printer and picks entries that match
             // the saved settings, falling back as noted below.
             pd.PrinterSettings.PrinterName = printerName;
+            // Mono（libgdiplus）の印刷では文字の位置と大きさが 1/72 インチ単位になるので、
+            // PrintAll のピクセル単位の描画と合うよう解像度を 72 とする
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                pd.DefaultPageSettings.PrinterResolution = new PrinterResolution { Kind = PrinterResolutionKind.Custom, X = 72, Y = 72 };
+            }
             ((ComboBox)FDNo[1, 0]).Text = pd.PrinterSettings.PrinterName;
             PrinterSettings ps = pd.PrinterSettings;
 
