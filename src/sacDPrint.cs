@@ -964,8 +964,8 @@ namespace CalvaNix
             FontFamily[] fontFamilies = fonts.Families;
             for (int i = 0; i < fontFamilies.Length; i++)
             {
-                // Fonts with a cell descent above 80 units are left out of the list.
-                if (fontFamilies[i].GetCellDescent(FontStyle.Regular) > 80)
+                // Fonts with a cell descent above 80 units of a 256-unit em are left out of the list.
+                if (fontFamilies[i].GetCellDescent(FontStyle.Regular) * 256 / fontFamilies[i].GetEmHeight(FontStyle.Regular) > 80)
                 {
                     continue;
                 }
