@@ -56,6 +56,8 @@ namespace CalvaNix
                     Line.BackColor = System.Drawing.SystemColors.Control;
                     // textBox is indexed [column, row].
                     textBox[k, i] = Line.Text1;
+                    // Mono's TextBox has a menu of its own that would hide ContextMenu20 (set by sacMain).
+                    Line.Text1.ContextMenu = null;
                     if (i == 1 && k == 1) _gyouHeight = Line.Detail1Panel.Height;
                 }
 

@@ -134,6 +134,9 @@ namespace CalvaNix
 
         protected void WindowSizeChanged()
         {
+            // Auto-scaling raises Resize inside InitializeComponent under Mono, before Load sets Entry.
+            if (Entry == null)
+                return;
             BodyBasePanel.AutoScroll = false;
             BodyPanel.Top = 0;
             BodyPanel.Left = 0;
