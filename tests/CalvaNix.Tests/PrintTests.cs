@@ -107,9 +107,12 @@ namespace CalvaNix.Tests
                 Data();
                 sapMain main = Gui.Start();
                 int left = 0;
+                string font = null;
                 AnswerPrint(d =>
                 {
                     Assert.Equal("記録(F12)", d.buttonOK.Text);
+                    d.comboBox4.SelectedIndex = d.comboBox4.Items.Count - 1;   // a Japanese font
+                    font = d.comboBox4.Text;
                     d.radioYokogaki.PerformClick();
                     d.radioAHaihun1.PerformClick();
                     d.radioSasidasi2.PerformClick();
@@ -121,17 +124,19 @@ namespace CalvaNix.Tests
                 Assert.Equal(new PrinterSettings().PrinterName, h.IGet(10));
                 Assert.Equal(new[] { "2", "2", "1" }, new[] { h.IGet(15), h.IGet(16), h.IGet(17) });
                 Assert.Equal(left, h.IGetInt(29));
+                Assert.False(string.IsNullOrEmpty(font));
+                Assert.Equal(font, h.IGet(14));
                 Assert.Equal("山田　一郎", h.IGet(5));     // the sender stays beside the settings
 
                 bool[] back = null;
                 AnswerPrint(d =>
                 {
-                    back = new[] { d.radioYokogaki.Checked, d.radioAHaihun1.Checked, d.radioSasidasi2.Checked, d.SNo.Visible, d.APanel1.Left == left };
+                    back = new[] { d.radioYokogaki.Checked, d.radioAHaihun1.Checked, d.radioSasidasi2.Checked, d.SNo.Visible, d.APanel1.Left == left, d.comboBox4.Text == font };
                     d.buttonCANCEL.PerformClick();
                 });
                 Gui.Click(main.MenuItem14);
                 main.Close();
-                Assert.Equal(new[] { true, true, true, false, true }, back);
+                Assert.Equal(new[] { true, true, true, false, true, true }, back);
             });
         }
 
