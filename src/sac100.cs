@@ -153,7 +153,9 @@ namespace CalvaNix
 				FDNo[i, Wg].BackColor=System.Drawing.Color.Aqua;
 				FDNo[i, Wg].Parent.BackColor=System.Drawing.Color.Aqua;
 			}
-			((sapBase)FORM.Tag).fRetCd=Common.NFmt(Wg, 2,0,0,0);
+			// 返すのは項目番号（表の 1 項目目）。並べ替えやスクロールの後は行位置 Wg と一致しない。
+			BodyTbl.Restore(G1 + Wg - 1);
+			((sapBase)FORM.Tag).fRetCd=Common.NFmt(BodyTbl.IGetInt(1), 2,0,0,0);
 			((sapBase)FORM.Tag).fRetNm=FDNo[2, Wg].Text;
 			// DoEvents and the short sleep let the aqua highlight paint before the dialog closes,
 			// giving the user visible feedback.

@@ -133,7 +133,7 @@ namespace CalvaNix
 			}
 			for ( int i = Common.Len(str); i > 0; i-- )
 			{
-				if ( Common.Mid( str, i, 1 ) == @"\" )
+				if ( Common.Mid( str, i, 1 ) == @"\" || Common.Mid( str, i, 1 ) == "/" )
 				{
 					str = Common.Mid( str, i + 1, Common.Len(str) - i );
 					break;

@@ -466,6 +466,9 @@ namespace CalvaNix
 
         protected void WindowSizeChanged()
         {
+            // Mono の自動スケーリングは InitializeComponent 中に Resize を起こす。Entry は Load で入る。
+            if (Entry == null)
+                return;
             BodyBasePanel.AutoScroll = false;
             BodyPanel.Top = 0;
             BodyPanel.Left = 0;
