@@ -257,7 +257,7 @@ namespace CalvaNix
 				return;
 
 			if ( Common.Pos( filePath, ".", 1 ) == 0 )
-				filePath = filePath + @"*.CSV";
+				filePath = filePath + ".CSV";
 
 			sacStrLst		paramList = new sacStrLst();
 			paramList.ReadSJis( filePath );
@@ -302,6 +302,8 @@ namespace CalvaNix
 			FORM.Enabled = false;
 
 			o += new OyaCallback( OyaAction );
+			// 先に 0 にする。小さなファイルでは、ワーカーが下のループより先に 9 を立てて終わる。
+			threadIdx = 0;
 			YBMThread = new Thread( new ThreadStart( ThreadProc ) );
 			YBMThread.Start();
 
@@ -315,7 +317,6 @@ namespace CalvaNix
 
 			// The loop pumps messages itself so the progress form stays responsive. It ends only
 			// when OyaAction or EndMessageDsp sets threadIdx to 9.
-			threadIdx = 0;
 			while ( threadIdx != 9 )
 			{
 				Application.DoEvents();
