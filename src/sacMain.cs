@@ -304,7 +304,8 @@ namespace CalvaNix
 			o += new OyaCallback( OyaAction );
 			// 先に 0 にする。小さなファイルでは、ワーカーが下のループより先に 9 を立てて終わる。
 			threadIdx = 0;
-			YBMThread = new Thread( new ThreadStart( ThreadProc ) );
+			// 中止 (Abort) は ThreadProc の外へ出さない。Mono では捕まえないとプログラムごと落ちる。
+			YBMThread = new Thread( () => { try { ThreadProc(); } catch ( Exception ) { } } );
 			YBMThread.Start();
 
 			ChildForm						= new sapIng();
@@ -415,9 +416,10 @@ namespace CalvaNix
 		public void OyaAction(String str)
 		{
 			// Any text other than "終了" must be a decimal bucket index, or Convert.ToInt32 throws
-			// on this thread.
+			// on this thread. The last bucket (9) shows as 8: only "終了" may end the progress loop,
+			// which otherwise let the form go while YBM was still being rewritten.
 			if ( str != "終了" )
-				threadIdx = Convert.ToInt32( str );
+				threadIdx = Math.Min( Convert.ToInt32( str ), 8 );
 			if ( str == "終了" )
 				threadIdx = 9;
 		}
