@@ -133,7 +133,7 @@ namespace CalvaNix
 			}
 			for ( int i = Common.Len(str); i > 0; i-- )
 			{
-				if ( Common.Mid( str, i, 1 ) == @"\" )
+				if ( Common.Mid( str, i, 1 ) == @"\" || Common.Mid( str, i, 1 ) == "/" )
 				{
 					str = Common.Mid( str, i + 1, Common.Len(str) - i );
 					break;
@@ -257,7 +257,7 @@ namespace CalvaNix
 				return;
 
 			if ( Common.Pos( filePath, ".", 1 ) == 0 )
-				filePath = filePath + @"*.CSV";
+				filePath = filePath + ".CSV";
 
 			sacStrLst		paramList = new sacStrLst();
 			paramList.ReadSJis( filePath );
@@ -302,7 +302,10 @@ namespace CalvaNix
 			FORM.Enabled = false;
 
 			o += new OyaCallback( OyaAction );
-			YBMThread = new Thread( new ThreadStart( ThreadProc ) );
+			// 先に 0 にする。小さなファイルでは、ワーカーが下のループより先に 9 を立てて終わる。
+			threadIdx = 0;
+			// 中止 (Abort) は ThreadProc の外へ出さない。Mono では捕まえないとプログラムごと落ちる。
+			YBMThread = new Thread( () => { try { ThreadProc(); } catch ( Exception ) { } } );
 			YBMThread.Start();
 
 			ChildForm						= new sapIng();
@@ -315,7 +318,6 @@ namespace CalvaNix
 
 			// The loop pumps messages itself so the progress form stays responsive. It ends only
 			// when OyaAction or EndMessageDsp sets threadIdx to 9.
-			threadIdx = 0;
 			while ( threadIdx != 9 )
 			{
 				Application.DoEvents();
@@ -414,9 +416,10 @@ namespace CalvaNix
 		public void OyaAction(String str)
 		{
 			// Any text other than "終了" must be a decimal bucket index, or Convert.ToInt32 throws
-			// on this thread.
+			// on this thread. The last bucket (9) shows as 8: only "終了" may end the progress loop,
+			// which otherwise let the form go while YBM was still being rewritten.
 			if ( str != "終了" )
-				threadIdx = Convert.ToInt32( str );
+				threadIdx = Math.Min( Convert.ToInt32( str ), 8 );
 			if ( str == "終了" )
 				threadIdx = 9;
 		}
