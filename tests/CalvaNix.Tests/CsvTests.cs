@@ -13,29 +13,7 @@ namespace CalvaNix.Tests
         internal static readonly Encoding SJis = Encoding.GetEncoding(932);
         internal static readonly string Work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "CalvaNixCsv")).FullName;
         internal static string Said;
-
-        /// <summary>Gui.Pick for Mono's file dialogs, which drop a FileName set from outside: types the
-        /// name into the dialog's box and presses Open/Save, as the user does.</summary>
-        internal static void Pick(string path)
-        {
-            Gui.Answer(f =>
-            {
-                object d = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
-                ((ComboBox)part("fileNameComboBox")).Text = path;
-                ((Button)part("openSaveButton")).PerformClick();
-            });
-        }
-
-        /// <summary>Presses OK in the next message box and keeps its text in Said.</summary>
-        internal static void Ok()
-        {
-            Gui.Answer(f =>
-            {
-                Said = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                f.DialogResult = DialogResult.OK;
-            });
-        }
+        internal static void Ok() { Gui.Press(DialogResult.OK, m => Said = m); }
 
         internal static void Raise(Control c, string name, EventArgs e)
         {
@@ -74,11 +52,11 @@ namespace CalvaNix.Tests
                     .Concat(people.Select((p, i) => "SAF,000000000," + (i + 1).ToString("000000000") + "," + p + ",1")), SJis);
                 sapMain main = Gui.Start();
 
-                Pick(csv);                                  // 点の無い名前には .CSV が付く
+                Gui.Pick(csv);                                  // 点の無い名前には .CSV が付く
                 Gui.Click(main.MenuItem12);
                 Assert.Equal(people, File.ReadAllLines(csv + ".CSV", SJis));
 
-                Pick(csv + ".CSV");
+                Gui.Pick(csv + ".CSV");
                 Gui.Answer(f =>
                 {
                     var d = (sapD130)f;
@@ -114,7 +92,7 @@ namespace CalvaNix.Tests
             {
                 Gui.Reset();
                 sapMain main = Gui.Start();
-                Pick(csv);
+                Gui.Pick(csv);
                 Said = null;
                 Ok();
                 Gui.Click(main.MenuItem13);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -26,19 +27,48 @@ namespace CalvaNix.Tests
                 REC.GFileName[i] = Dir + REC.GFileName[i];
         }
 
-        /// <summary>Runs body on one UI thread and rethrows what it threw.</summary>
-        public static void Run(Action body)
+        // One UI thread for every test: Mono's windowing keeps state per thread, and a thread that
+        // ends while it still has windows' resources about can bring the whole run down.
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Thread StartUi()
+        {
+            var t = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return t;
+        }
+
+        static readonly Thread ui = StartUi();
+
+        /// <summary>
+        /// Runs body on the UI thread (or on a new one of its own, for a test that needs what a
+        /// library reads once per thread) and rethrows what it threw.
+        /// </summary>
+        public static void Run(Action body, bool ownThread = false)
         {
             Exception error = null;
-            var t = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Action job = () =>
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
-                finally { answers.Clear(); timer?.Dispose(); timer = null; busy = false; }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                    answers.Clear(); timer?.Dispose(); timer = null; busy = false;
+                    done.Set();
+                }
+            };
+            if (!ownThread)
+                work.Add(job);
+            else
+            {
+                var t = new Thread(() => job());
+                t.SetApartmentState(ApartmentState.STA);
+                t.Start();
+            }
+            done.Wait();
             if (error != null)
                 throw new Exception(error.Message, error);
         }
@@ -88,14 +118,24 @@ namespace CalvaNix.Tests
             });
         }
 
-        /// <summary>Chooses a file or a folder in the framework's file and folder dialogs.</summary>
+        /// <summary>
+        /// Chooses a file or a folder in the framework's dialogs: a file dialog gets the path typed
+        /// into its name box and its Open/Save button pressed (Mono's drops a FileName set from
+        /// outside).
+        /// </summary>
         public static void Pick(string path)
         {
             Answer(f =>
             {
                 object d = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                if (d is FileDialog fd) fd.FileName = path;
-                else ((FolderBrowserDialog)d).SelectedPath = path;
+                Func<string, object> part = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+                if (d is FileDialog)
+                {
+                    ((ComboBox)part("fileNameComboBox")).Text = path;
+                    ((Button)part("openSaveButton")).PerformClick();
+                    return;
+                }
+                ((FolderBrowserDialog)d).SelectedPath = path;
                 f.DialogResult = DialogResult.OK;
             });
         }

@@ -44,6 +44,20 @@ namespace CalvaNix.Tests
         }
     
         [Fact]
+        public void Cancel_in_the_ID_dialog_ends_the_program()
+        {
+            Gui.Run(() =>
+            {
+                Gui.Reset();
+                Gui.Answer(f => ((sapDLogon)f).ButtonCancel.PerformClick());
+                var main = new sapMain();
+                main.Show();
+                Gui.Pump();
+                Assert.True(main.IsDisposed || !main.Visible);
+            });
+        }
+
+        [Fact]
         public void Version_info_shows_trial_use_while_no_id_is_stored()
         {
             Gui.Run(() =>

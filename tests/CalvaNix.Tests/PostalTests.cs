@@ -43,7 +43,7 @@ namespace CalvaNix.Tests
             {
                 Gui.Reset();
                 sapMain main = Gui.Start();
-                CsvTests.Pick(ken);
+                Gui.Pick(ken);
                 Gui.Press(DialogResult.Yes);            // 継続の確認
                 Gui.Click(main.MenuItem19);
                 Assert.True(main.Enabled);
@@ -71,7 +71,7 @@ namespace CalvaNix.Tests
             {
                 Gui.Reset();
                 sapMain main = Gui.Start();
-                CsvTests.Pick(ken);
+                Gui.Pick(ken);
                 CsvTests.Ok();
                 Gui.Click(main.MenuItem19);
                 Assert.Equal("項目の数が一致しません。", CsvTests.Said);

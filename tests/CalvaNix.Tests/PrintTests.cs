@@ -204,7 +204,7 @@ namespace CalvaNix.Tests
             Gui.Run(() =>
             {
                 // A machine whose print system has no printer: CUPS is asked at a socket that does
-                // not exist (libcups reads CUPS_SERVER once per thread; Gui.Run starts a new one).
+                // not exist (libcups reads CUPS_SERVER once per thread, so this runs on a new one).
                 Environment.SetEnvironmentVariable("CUPS_SERVER", "/nonexistent/cups.sock");
                 try
                 {
@@ -229,7 +229,7 @@ namespace CalvaNix.Tests
                 {
                     Environment.SetEnvironmentVariable("CUPS_SERVER", null);
                 }
-            });
+            }, true);
         }
     }
 }
