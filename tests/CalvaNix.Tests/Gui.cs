@@ -25,6 +25,9 @@ namespace CalvaNix.Tests
             // As Program.Main: every file name gets the program's folder in front, once.
             for (int i = 0; i < REC.GFileName.Length; i++)
                 REC.GFileName[i] = Dir + REC.GFileName[i];
+            // Mono's file dialogs open in the desktop folder and stop on a message box where the
+            // account has none, as a fresh machine's has not.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         // One UI thread for every test: Mono's windowing keeps state per thread, and a thread that
@@ -68,7 +71,8 @@ namespace CalvaNix.Tests
                 t.SetApartmentState(ApartmentState.STA);
                 t.Start();
             }
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromMinutes(3)))
+                throw new TimeoutException("still open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
             if (error != null)
                 throw new Exception(error.Message, error);
         }
