@@ -59,6 +59,9 @@ namespace CalvaNix.Tests
                 finally
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                    // The program leaves fonts to the finalizer; libgdiplus freeing them on Mono's
+                    // finalizer thread while this thread draws can corrupt the heap, so they go here.
+                    GC.Collect(); GC.WaitForPendingFinalizers();
                     answers.Clear(); timer?.Dispose(); timer = null; busy = false;
                     done.Set();
                 }
