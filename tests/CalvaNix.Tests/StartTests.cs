@@ -14,7 +14,7 @@ namespace CalvaNix.Tests
                 sapMain main = Gui.Start();
                 Assert.True(main.Visible);
                 Assert.IsType<sacMain>(main.Entry);
-                Assert.Equal(0, main.treeView1.Nodes.Count);
+                Assert.Empty(main.treeView1.Nodes);
                 Assert.NotNull(main.textBox[7, 1]);
                 Assert.Equal("Default", Common.ReadIni("VersionInfo", "NinsyouID", "JSRSYS.INI"));
                 main.Close();
