@@ -516,7 +516,7 @@ namespace CalvaNix
             }
         }
 
-        // REC.GFileName は "\" 区切りなので、Unix では "/" にする
+        // sacMain が渡すヘルプのパスは "\" 区切りなので、Unix では "/" にする
         static string LocalPath(string p)
         {
             return Path.DirectorySeparatorChar == '/' ? p.Replace('\\', '/') : p;
@@ -545,8 +545,8 @@ namespace CalvaNix
             int n = 0;
             foreach (int i in BackupNo)
             {
-                string src = LocalPath(REC.GFileName[i] ?? "");
-                if (src != "" && File.Exists(src))
+                string src = REC.GFileName[i];
+                if (File.Exists(src))
                 {
                     File.Copy(src, Path.Combine(dir, Path.GetFileName(src)), true);
                     n++;
@@ -566,9 +566,9 @@ namespace CalvaNix
             int n = 0;
             foreach (int i in BackupNo)
             {
-                string dst = LocalPath(REC.GFileName[i] ?? "");
-                string src = dst == "" ? "" : Path.Combine(dir, Path.GetFileName(dst));
-                if (src != "" && File.Exists(src))
+                string dst = REC.GFileName[i];
+                string src = Path.Combine(dir, Path.GetFileName(dst));
+                if (File.Exists(src))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(dst));
                     File.Copy(src, dst, true);
