@@ -447,28 +447,11 @@ namespace CalvaNix
         #endregion
 
         #region 認証ＩＤ
-        // 認証番号は 8 桁の半角数字。先頭は 0 以外、8 桁目は 1〜7 桁目の検査数字
-        // （i 桁目に重み i+2 を掛けた和を 11 で割った余り、余り 10 は 0）。
+        // 認証番号を発行する規則はメーカーのもので、このプログラムには含まれないため、どの番号も通さない。
         /// <summary>認証番号（8 桁）が正しいか</summary>
         public static bool NinsyouHantei(string key)
         {
-            if (key == null || key.Length != 8 || key[0] == '0')
-            {
-                return false;
-            }
-            int sum = 0;
-            for (int i = 0; i < 8; i++)
-            {
-                if (key[i] < '0' || key[i] > '9')
-                {
-                    return false;
-                }
-                if (i < 7)
-                {
-                    sum += (key[i] - '0') * (i + 3);
-                }
-            }
-            return key[7] - '0' == sum % 11 % 10;
+            return false;
         }
 
         const string NinsyouHead = "ZALRAVEX-";

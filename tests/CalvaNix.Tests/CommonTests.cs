@@ -48,7 +48,7 @@ namespace CalvaNix.Tests
         [Fact]
         public void Licence_refuses_invalid_and_round_trips()
         {
-            foreach (string s in new[] { "", "Default", "1234567", "123456789", "1234567A", "ABCDEFGH", null })
+            foreach (string s in new[] { "", "Default", "1234567", "123456789", "1234567A", "ABCDEFGH", "10000003", null })
             {
                 Assert.False(Common.NinsyouHantei(s));
             }

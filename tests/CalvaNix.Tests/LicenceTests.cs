@@ -22,9 +22,9 @@ namespace CalvaNix.Tests
                 Gui.Reset();
                 var seen = new List<string>();
                 var boxes = new List<string>();
-                foreach (string id in new[] { "ZAL1234", "ZAL09999999", "ZAL12345678", "ZAL12345678" })
+                foreach (string id in new[] { "ZAL1234", "ZAL09999999", "ZAL12345678", "ZAL10000003" })
                 {
-                    TypeId(id, boxes);                          // too short, number part too small, fails the check twice
+                    TypeId(id, boxes);                          // too short, number part too small, refused by the check twice
                     Gui.Press(DialogResult.OK, seen.Add);
                 }
                 TypeId("ZAL12345678", boxes);
@@ -49,6 +49,7 @@ namespace CalvaNix.Tests
             Gui.Run(() =>
             {
                 Gui.Reset();
+                Common.WriteIni("VersionInfo", "NinsyouID", "ZALRAVEX-1000-0003", "JSRSYS.INI");   // a stored ID still asks
                 Gui.Answer(f => ((sapDLogon)f).ButtonCancel.PerformClick());
                 var main = new sapMain();
                 main.Show();
