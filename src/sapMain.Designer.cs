@@ -864,7 +864,7 @@ namespace CalvaNix
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "sapMain";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
             this.ClientSizeChanged += new System.EventHandler(this.sapMain_Resize);
             this.Activated += new System.EventHandler(this.sapMain_Resize);
             this.Load += new System.EventHandler(this.sapMain_Load);

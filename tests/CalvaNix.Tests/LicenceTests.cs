@@ -82,7 +82,10 @@ namespace CalvaNix.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(REC.GFileName[1]));
                 File.WriteAllText(REC.GFileName[1], "SAF,000000000,000000000,友人" + new string(',', 46) + "\r\n"
                     + "SAF,000000000,000000001,山田,太郎,様,100-0001,東京都千代田区,,03-0000-0000,,1\r\n", Encoding.GetEncoding(932));
+                Common.WriteIni("sapMain", "TOP", "20", "JSRSYS.INI");
+                Common.WriteIni("sapMain", "LEFT", "10", "JSRSYS.INI");
                 sapMain main = Gui.Start();
+                Assert.Equal(new System.Drawing.Point(10, 20), main.Location);   // where the last exit left it
                 main.bF8.PerformClick();                        // 入力
                 Gui.Pump();
                 var seen = new List<string>();
