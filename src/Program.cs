@@ -16,7 +16,7 @@ namespace CalvaNix
             string gcMachineName = SystemInformation.ComputerName;
 
             //// Ｗｉｎｄｏｗｓが数字から始まる場合があるため、回避
-            if (gcMachineName.Length > 0 && gcMachineName.Substring(0, 1) == Common.Mid(gcMachineName, 1, 1))
+            if (gcMachineName.Length > 0 && !char.IsDigit(gcMachineName[0]))
             {
                 REC.GComputerName = gcMachineName.Substring(0, 1);
             }

@@ -43,11 +43,11 @@ namespace CalvaNix
             switch (C)
             {
               case 3:
-                // A 7-character code is rebuilt in hyphenated form from characters 1 to 3 and 5 to
-                // 8. This treats the returned value as "NNN" + one separator character + "NNNN".
+                // A 7-character code is rebuilt in hyphenated form from characters 1 to 3 and 4 to
+                // 7, so "1234567" becomes "123-4567".
                 if (Common.Len(FORM.fRetCd) == 7)
                 {
-                    Wrkx = Common.Mid(FORM.fRetCd, (int)(1), (int)(3)) + "-" + Common.Mid(FORM.fRetCd, (int)(5), (int)(4));
+                    Wrkx = Common.Mid(FORM.fRetCd, (int)(1), (int)(3)) + "-" + Common.Mid(FORM.fRetCd, (int)(4), (int)(4));
                 }
                 else
                 {
@@ -209,16 +209,17 @@ namespace CalvaNix
             // and "000000000".
             ZALRAVEX.Lock(true);
             ZALRAVEX.KeySet((int)(1), (int)(2), (int)(3));
-            // When no matching row is found, nothing is written but the dialog still closes as if
-            // it had saved.
-            if (ZALRAVEX.Search("SAF", FORM.fSndCd, "000000000"))
+            // When no matching row is found, a header row of 50 fields is added for the list and
+            // filled like a found one.
+            if (!ZALRAVEX.Search("SAF", FORM.fSndCd, "000000000"))
             {
-                ZALRAVEX.ISet((int)(5), HeadTbl.IGet((int)(1)));
-                ZALRAVEX.ISet((int)(6), HeadTbl.IGet((int)(2)));
-                ZALRAVEX.ISet((int)(7), HeadTbl.IGet((int)(3)));
-                ZALRAVEX.ISet((int)(8), HeadTbl.IGet((int)(4)));
-                ZALRAVEX.ISet((int)(9), HeadTbl.IGet((int)(5)));
+                ZALRAVEX.LAdd("SAF," + FORM.fSndCd + ",000000000" + new string(',', 47));
             }
+            ZALRAVEX.ISet((int)(5), HeadTbl.IGet((int)(1)));
+            ZALRAVEX.ISet((int)(6), HeadTbl.IGet((int)(2)));
+            ZALRAVEX.ISet((int)(7), HeadTbl.IGet((int)(3)));
+            ZALRAVEX.ISet((int)(8), HeadTbl.IGet((int)(4)));
+            ZALRAVEX.ISet((int)(9), HeadTbl.IGet((int)(5)));
 
             ZALRAVEX.UnLock(true);
             FORM.Close();

@@ -37,11 +37,11 @@ namespace CalvaNix
             {
 
               case 4:
-                // A 7-character result is turned into "NNN-NNNN" using characters 1 to 3 and 5 to
-                // 8 of the returned value.
+                // A 7-character result is turned into "NNN-NNNN" using characters 1 to 3 and 4 to
+                // 7 of the returned value.
                 if (Common.Len(FORM.fRetCd) == 7)
                 {
-                    Wrkx = Common.Mid(FORM.fRetCd, (int)(1), (int)(3)) + "-" + Common.Mid(FORM.fRetCd, (int)(5), (int)(4));
+                    Wrkx = Common.Mid(FORM.fRetCd, (int)(1), (int)(3)) + "-" + Common.Mid(FORM.fRetCd, (int)(4), (int)(4));
                 }
                 else
                 {

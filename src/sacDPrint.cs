@@ -1128,8 +1128,8 @@ namespace CalvaNix
             // This forces the range boxes off and clears them.
             fsOptionClick(((sapDPrint)FORM).radioAll);
             //用紙サイズを決定（プリンタが変更されたことにする）
-            _height = HeadTbl.IGetInt(49);
-            _width = HeadTbl.IGetInt(50);
+            _width = HeadTbl.IGetInt(49);
+            _height = HeadTbl.IGetInt(50);
             // With no saved printer installed, the document's current printer is used.
             if (((ComboBox)FDNo[1, 0]).Text == "")
             {
@@ -1289,6 +1289,7 @@ namespace CalvaNix
                 // to the panel height so the text stays inside the box.
                 if (font.Height > intPanelH)
                 {
+                    font.Dispose();
                     font = new System.Drawing.Font(YFFace, intPanelH2, System.Drawing.GraphicsUnit.Pixel);
                 }
                 // The space left after the glyphs and the shift is spread over the gaps between
@@ -1317,6 +1318,7 @@ namespace CalvaNix
             {
                 if (font.Height > intPanelW)
                 {
+                    font.Dispose();
                     font = new System.Drawing.Font(YFFace, intPanelW2, System.Drawing.GraphicsUnit.Pixel);
                 }
                 int intMoji = (intPanelH - offSet - font.Height * str.Length) / (str.Length - 1);
@@ -1370,6 +1372,7 @@ namespace CalvaNix
                 }
 
             }
+            font.Dispose();
         }
 
         private void WriteString(System.Drawing.Font fnt, System.Drawing.Graphics g, string s, float x, float y, float kaku)
@@ -1508,11 +1511,12 @@ namespace CalvaNix
                 // 1行の場合
                 if (font.Height > intPanelH)
                 {
+                    font.Dispose();
                     font = new System.Drawing.Font(FFace, fStartY, AFStyle, System.Drawing.GraphicsUnit.Pixel);
                 }
                 // A single line is centred vertically in the panel.
                 startY = (intPanelH / 2) - font.Height / 2;
-                g.DrawString(str[0], font, new System.Drawing.SolidBrush(Color.Black), x, startY + y);
+                g.DrawString(str[0], font, System.Drawing.Brushes.Black, x, startY + y);
 
             }
             else
@@ -1523,6 +1527,7 @@ namespace CalvaNix
                 {
                     // Two lines must fit the height, so the fallback size is half the panel
                     // height.
+                    font.Dispose();
                     font = new System.Drawing.Font(FFace, fStartY / 2, AFStyle, System.Drawing.GraphicsUnit.Pixel);
                 }
 
@@ -1530,9 +1535,10 @@ namespace CalvaNix
                 // and font height 20 give tops 15 and 60.
                 float startY1 = (intPanelH / 4 * 1) - font.Height / 2;
                 float startY2 = (intPanelH / 4 * 2.8f) - font.Height / 2;
-                g.DrawString(str[0], font, new System.Drawing.SolidBrush(Color.Black), x, startY1 + y);
-                g.DrawString(str[1], font, new System.Drawing.SolidBrush(Color.Black), x, startY2 + y);
+                g.DrawString(str[0], font, System.Drawing.Brushes.Black, x, startY1 + y);
+                g.DrawString(str[1], font, System.Drawing.Brushes.Black, x, startY2 + y);
             }
+            font.Dispose();
         }
         // 縦書描画
         void TatePaint(int x, int y, string[] str, System.Windows.Forms.Panel p, System.Drawing.Graphics g)
@@ -1552,6 +1558,7 @@ namespace CalvaNix
                 if (font.Height > intPanelW)
                 {
                     fontSize = fStartX;
+                    font.Dispose();
                     font = new System.Drawing.Font(FFace, fontSize, AFStyle, System.Drawing.GraphicsUnit.Pixel);
                 }
                 // A single vertical column is centred across the width, shifted by two thirds of
@@ -1559,7 +1566,7 @@ namespace CalvaNix
                 float fStartX1 = (intPanelW / 2) - font.Height * 2 / 3;
                 for (int i = 0; i < str[0].Length; i++)
                 {
-                    g.DrawString(str[0].Substring(i, 1), font, new System.Drawing.SolidBrush(Color.Black), fStartX1 + x, font.Height * i + y);
+                    g.DrawString(str[0].Substring(i, 1), font, System.Drawing.Brushes.Black, fStartX1 + x, font.Height * i + y);
                 }
             }
             else
@@ -1568,6 +1575,7 @@ namespace CalvaNix
                 if (font.Height * 2 > intPanelW)
                 {
                     fontSize = fStartX;
+                    font.Dispose();
                     font = new System.Drawing.Font(FFace, fontSize / 2, AFStyle, System.Drawing.GraphicsUnit.Pixel);
                 }
 
@@ -1583,14 +1591,15 @@ namespace CalvaNix
                 {
                     if (i < (str[0].Length))
                     {
-                        g.DrawString(str[0].Substring(i, 1), font, new System.Drawing.SolidBrush(Color.Black), fStartX1 + x, font.Height * i + y);
+                        g.DrawString(str[0].Substring(i, 1), font, System.Drawing.Brushes.Black, fStartX1 + x, font.Height * i + y);
                     }
                     if (i < (str[1].Length))
                     {
-                        g.DrawString(str[1].Substring(i, 1), font, new System.Drawing.SolidBrush(Color.Black), fStartX2 + x, font.Height * i + y);
+                        g.DrawString(str[1].Substring(i, 1), font, System.Drawing.Brushes.Black, fStartX2 + x, font.Height * i + y);
                     }
                 }
             }
+            font.Dispose();
         }
         // ドラッグ中の印刷プレビュー描画
         void DragPaint(System.Windows.Forms.Panel p, System.Drawing.Graphics g)
@@ -1600,10 +1609,10 @@ namespace CalvaNix
 
             // Black squares in the four corners show the box is being moved or resized. The
             // far-side squares are inset by 7 px so they stay inside the panel.
-            g.FillRectangle(new System.Drawing.SolidBrush(Color.Black), 0, 0, 5, 5);
-            g.FillRectangle(new System.Drawing.SolidBrush(Color.Black), intPanelW - 7, 0, 7, 5);
-            g.FillRectangle(new System.Drawing.SolidBrush(Color.Black), intPanelW - 7, intPanelH - 7, 7, 7);
-            g.FillRectangle(new System.Drawing.SolidBrush(Color.Black), 0, intPanelH - 7, 5, 7);
+            g.FillRectangle(System.Drawing.Brushes.Black, 0, 0, 5, 5);
+            g.FillRectangle(System.Drawing.Brushes.Black, intPanelW - 7, 0, 7, 5);
+            g.FillRectangle(System.Drawing.Brushes.Black, intPanelW - 7, intPanelH - 7, 7, 7);
+            g.FillRectangle(System.Drawing.Brushes.Black, 0, intPanelH - 7, 5, 7);
         }
         ////////////////////////////////////////////////////////////////////////////////
         //ｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋｋ
@@ -1785,8 +1794,14 @@ namespace CalvaNix
                     // The one-page handler is attached only for this print and removed afterwards,
                     // so printing stops after one page and later prints do not run it.
                     pd.PrintPage += new PrintPageEventHandler(pd_PrintOnePage);
-                    pd.Print();
-                    pd.PrintPage -= new PrintPageEventHandler(pd_PrintOnePage);
+                    try
+                    {
+                        pd.Print();
+                    }
+                    finally
+                    {
+                        pd.PrintPage -= new PrintPageEventHandler(pd_PrintOnePage);
+                    }
                     
                 }
             }
@@ -2414,8 +2429,9 @@ namespace CalvaNix
             {
                 pd.Print();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                fsMessageShow("印刷処理不可", ex.Message);
             }
             pd.PrintPage -= new PrintPageEventHandler(pd_PrintPage);
         }
@@ -2480,9 +2496,8 @@ namespace CalvaNix
 
             if (((sapDPrint)FORM).ANo.Visible)
             {
-                // The offset is scaled from preview pixels to page pixels by the height ratio. The
-                // ratio is an integer division, so only its whole-number part is applied.
-                int p = _aoffset * (ANo.Height / ((sapDPrint)FORM).ANo.Height);
+                // The offset is scaled from preview pixels to page pixels by the height ratio.
+                int p = _aoffset * ANo.Height / ((sapDPrint)FORM).ANo.Height;
 
                 // The panel's own Left/Top is passed as x, y because printing draws straight onto
                 // the page Graphics rather than into each panel's client area.
@@ -2492,7 +2507,7 @@ namespace CalvaNix
             }
             if (((sapDPrint)FORM).SNo.Visible)
             {
-                int p = _soffset * (SNo.Height / ((sapDPrint)FORM).SNo.Height);
+                int p = _soffset * SNo.Height / ((sapDPrint)FORM).SNo.Height;
                 fsPaint(SNo.Left, SNo.Top, SNo, SNo, SPanel1, SPanel2, e.Graphics, _skaku, p, fSNo, fSAdd1, fSAdd2, fSNm1, fSNm2);
                 fsPaint(SPanel1.Left, SPanel1.Top, SPanel1, SNo, SPanel1, SPanel2, e.Graphics, _skaku, _soffset, fSNo, fSAdd1, fSAdd2, fSNm1, fSNm2);
                 fsPaint(SPanel2.Left, SPanel2.Top, SPanel2, SNo, SPanel1, SPanel2, e.Graphics, _skaku, _soffset, fSNo, fSAdd1, fSAdd2, fSNm1, fSNm2);

@@ -145,8 +145,8 @@ namespace CalvaNix
 			HeadTbl.ISet( 2, Common.NFmt( tvList.SelectedNode.Index, 9, 0, 0, 1 ) );
 			HeadTbl.ISet( 3, "000000000" );
 			HeadTbl.ISet( 4, str );
+			// The list's header row is already stored: CreateNode added it through fsTVEdit.
 			ZALRAVEX.Lock( true );
-			ZALRAVEX.LAdd( HeadTbl.LGet() );
 			for ( int i = 1; i <= csvWkList.fDataMax; i++ )
 			{
 				csvWkList.Restore( i );
@@ -325,6 +325,7 @@ namespace CalvaNix
 				Thread.Sleep( 50 );	// Javaの Sleep( ms ) に相当。
 			}
 
+			o -= new OyaCallback( OyaAction );
 			ChildForm.Close();
 			ChildForm.Dispose();
 			FORM.Enabled	= true;
@@ -1300,7 +1301,7 @@ namespace CalvaNix
 				// A 7-character return is shown as three characters, a hyphen, then four
 				// characters.
 				if ( Common.Len(FORM.fRetCd) == 7 )
-					Wrkx = Common.Mid( FORM.fRetCd, 1, 3 ) + "-" + Common.Mid( FORM.fRetCd, 5, 4 );
+					Wrkx = Common.Mid( FORM.fRetCd, 1, 3 ) + "-" + Common.Mid( FORM.fRetCd, 4, 4 );
 				else
 					Wrkx = FORM.fRetCd;
 				return 12;
@@ -1913,7 +1914,7 @@ namespace CalvaNix
 						if ( YBM.Search( nYusin ) )
 							BodyTbl.ISet( 5, YBM.IGet(7) + YBM.IGet(8) + YBM.IGet(9) );
 						else
-							HeadTbl.ISet( 5, "" );
+							BodyTbl.ISet( 5, "" );
 
 						// A bare code is shown with a hyphen after the third digit. Example:
 						// "1500001" becomes "150-0001".

@@ -361,7 +361,7 @@ namespace CalvaNix
                         }
 
                         // グリッドにデータをセット
-                        GMax = YBM.fDataMax;
+                        GMax = BodyTbl.fDataMax;
                         Gmx = GMax;
                         fsFieldDsp();
                     }

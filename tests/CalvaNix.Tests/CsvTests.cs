@@ -68,6 +68,7 @@ namespace CalvaNix.Tests
                     d.buttonOK.PerformClick();
                 });
                 Gui.Click(main.MenuItem13);
+                Assert.Single(File.ReadAllLines(Gui.Dir + "/Data/ZALRAVEX.TXT", SJis), l => l.StartsWith("SAF,000000001,000000000,"));
                 main.treeView1.SelectedNode.EndEdit(false);     // 名前はそのまま確定
                 Gui.Pump();
 

@@ -110,7 +110,7 @@ namespace CalvaNix.Tests
                 {
                     new[] { "1500001", "150-0001", "東京都渋谷区神宮前" },
                     new[] { "100-0004", "100-0004", "東京都千代田区大手町" },
-                    new[] { "9999999", "999-9999", "" },           // 表に無い番号：住所はそのまま
+                    new[] { "9999999", "999-9999", "" },           // 表に無い番号：住所は空
                 };
                 for (int i = 1; i <= cases.Length; i++)
                 {
@@ -124,9 +124,13 @@ namespace CalvaNix.Tests
                     Key(m, Keys.Return);
                     Key(m, Keys.Return);
                 }
+                MouseDown(m.textBox[4, 1]);                        // 住所のある行の番号を表に無いものに
+                Type(m, "9999999");
+                Assert.Equal("", m.textBox[5, 1].Text);
                 Key(m, Keys.F8);
                 Key(m, Keys.F12);
-                Assert.Equal(new[] { "150-0001", "100-0004", "999-9999" }, Saved().Select(l => l.Split(',')[6]));
+                Assert.Equal(new[] { "999-9999", "100-0004", "999-9999" }, Saved().Select(l => l.Split(',')[6]));
+                Assert.Equal("", Saved()[0].Split(',')[7]);
                 m.Close();
             });
         }
