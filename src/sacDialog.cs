@@ -308,7 +308,6 @@ namespace CalvaNix
                 {
                     ctl.KeyPress += (Form_KeyPress);
                     ctl.Click += (Check_Click);
-                    ((CheckBox)ctl).CheckedChanged += (Check_Click);
                     ctl.MouseDown += (Object_MouseDown);
                 }
                 else if (ctl is Button)
@@ -632,10 +631,10 @@ namespace CalvaNix
                                 monthCalendar.DateSelected += Calendar_Select;
                                 FORM.Controls.Add(monthCalendar);
                                 monthCalendar.BringToFront();
-                                if (((TextBox)FDNo[svc, wg]).Text.Length > 0)
+                                if (Common.DateCheck(Common.DVal(((TextBox)FDNo[svc, wg]).Text)))
                                 {
                                     // The calendar selection spans the whole day of the current
-                                    // entry, using the DCFmt mode 2 form of the text.
+                                    // entry, when it is a date, using the DCFmt mode 2 form of the text.
                                     monthCalendar.SelectionStart = Convert.ToDateTime(Common.DCFmt(((TextBox)FDNo[svc, wg]).Text, 2) + " 00:00:00");
                                     monthCalendar.SelectionEnd = Convert.ToDateTime(Common.DCFmt(((TextBox)FDNo[svc, wg]).Text, 2) + " 23:59:59");
                                 }
@@ -1059,6 +1058,7 @@ namespace CalvaNix
                         {
                             // Msg 29 stops the loop with the resume point 2600 and no focus
                             // change.
+                            bEventProcessing = false;
                             return 2600;
                         }
 
@@ -1933,9 +1933,8 @@ namespace CalvaNix
             {
                 if (e.KeyChar != '\r' && e.KeyChar != '\x1b' && e.KeyChar != '\b' && e.KeyChar != '\t')
                 {
-                    // This tests the current text with the key added at the end, whatever the
-                    // caret position or selection.
-                    if (!Common.NumCheck(((TextBox)sender).Text + e.KeyChar))
+                    // This tests the text as it would be with the key typed over the selection.
+                    if (!Common.NumCheck(((TextBox)sender).Text.Remove(((TextBox)sender).SelectionStart, ((TextBox)sender).SelectionLength).Insert(((TextBox)sender).SelectionStart, e.KeyChar.ToString())))
                     {
                         e.Handled = true;
                     }

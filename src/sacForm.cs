@@ -105,6 +105,7 @@ namespace CalvaNix
         public int mDownY; //マウス位置(Y座標)
         private object fMouseLeave; //最終マウス滞在ポジション
         public bool bEventProcessing; //イベント処理中フラグ
+        bool bEventSet; //イベント設定済み（fsEventSet は一度だけ）
 
         public sacPrint Prt; //印刷
 
@@ -856,7 +857,7 @@ namespace CalvaNix
             // State machine. Each case sets the next step and loops. The method leaves only
             // through a return, which hands back the resume point (2600 for item entry, 6300 for
             // input mode, 7510/7610/7630 for a pending delete answer, 0 on close). Every return
-            // except the List_Box one clears bEventProcessing first.
+            // clears bEventProcessing first.
             while (true)
             {
                 switch (step)
@@ -1209,7 +1210,16 @@ namespace CalvaNix
                                 // normal update.
                                 BodyTbl.Clear(); //明細行テーブルクリア
                                 fDelSw = true;
-                                fsUpdate(); //Subルーチン
+                                // A failed save shows message 29 and returns to input mode, as
+                                // the Update step does.
+                                if (fsUpdate() == false) //Subルーチン
+                                {
+                                    fDelSw = false;
+                                    MsgNo = 29;
+                                    fsMsgDsp();
+                                    bEventProcessing = false;
+                                    return 6300;
+                                }
                                 fDelSw = false;
                                 fsTblClr(); //エリアクリア
                                 ((sapForm)FORM).Activate();
@@ -1254,7 +1264,14 @@ namespace CalvaNix
                                     GMax = 1;
                                 }
                                 fDelSw = true;
-                                fsUpdate();
+                                if (fsUpdate() == false)
+                                {
+                                    fDelSw = false;
+                                    MsgNo = 29;
+                                    fsMsgDsp();
+                                    bEventProcessing = false;
+                                    return 6300;
+                                }
                                 fDelSw = false;
 
                                 fsFieldDsp();
@@ -1408,13 +1425,13 @@ namespace CalvaNix
                             fsButtonReset();                          //ボタンリセット
                             fsScrollSet();                            //スクロールバーのセット
 
-                            // Any calendar left from the previous item is hidden and dropped
-                            // before a new one is created, so only one picker is on the form.
+                            // Any calendar left from the previous item is disposed (taken off
+                            // the form) before a new one is created, so only one picker is on the form.
                             if (monthCalendar != null)
                             {
                                 if (monthCalendar.IsDisposed == false)
                                 {
-                                    monthCalendar.Visible = false;
+                                    monthCalendar.Dispose();
                                     monthCalendar = null;
                                 }
                             }
@@ -1432,9 +1449,9 @@ namespace CalvaNix
                                 monthCalendar.DateSelected += new DateRangeEventHandler(Calendar_Select);
                                 ((sapForm)FORM).Controls.Add(monthCalendar);
                                 monthCalendar.BringToFront();
-                                if (FDNo[zCol, zRow].Text.Length > 0)
+                                if (Common.DateCheck(Common.DVal(FDNo[zCol, zRow].Text)))
                                 {
-                                    // Preselects the field's current date for the whole day.
+                                    // Preselects the field's date, when it holds one, for the whole day.
                                     monthCalendar.SelectionStart = System.Convert.ToDateTime(Common.DCFmt(FDNo[zCol, zRow].Text, 2) + " 00:00:00");
                                     monthCalendar.SelectionEnd = System.Convert.ToDateTime(Common.DCFmt(FDNo[zCol, zRow].Text, 2) + " 23:59:59");
                                 }
@@ -1459,10 +1476,11 @@ namespace CalvaNix
 
                     case ExecStep.ItemMove:			//･･･項目移動処理
                         fReturnNo = 2600;
-                        // A List_Box item waiting with no key returns here without clearing
-                        // bEventProcessing or resetting fReturnNo.
+                        // A List_Box item waiting with no key returns here, keeping its input
+                        // state.
                         if (Msg == 22 && Typ[C] == 6)		//List_Box用
                         {
+                            bEventProcessing = false;
                             return 2600;
                         }
                         // Msg 22 (nothing clicked) re-presents the same item. Msg 27 (vertical
@@ -1500,7 +1518,7 @@ namespace CalvaNix
                         {
                             if (monthCalendar.IsDisposed == false)
                             {
-                                monthCalendar.Visible = false;
+                                monthCalendar.Dispose();
                                 monthCalendar = null;
                             }
                             // A date picked on the calendar is written into the field and handled
@@ -2064,7 +2082,7 @@ namespace CalvaNix
                             }
                             if (FDMax > Ged && C <= FDMax)
                             {
-                                step = ExecStep.NextItem;
+                                step = ExecStep.PreEntry;
                                 break;
                             }
                         }
@@ -2511,9 +2529,12 @@ namespace CalvaNix
         /// <remarks></remarks>
         public void fsTblAllClr()
         {
-            // Events are attached on every full clear. Calling this again adds the handlers a
-            // second time.
-            fsEventSet();//リストビュー等のイベント有効
+            // Events are attached on the first full clear only, so no handler runs twice.
+            if (!bEventSet)
+            {
+                bEventSet = true;
+                fsEventSet();//リストビュー等のイベント有効
+            }
             fsFieldReset();//フィールドネームインシャル値
             fsTblClr3();
             fsTblClr1();
@@ -3035,7 +3056,7 @@ namespace CalvaNix
                 }
                 else
                 {
-                    if (Common.NumCheck(((TextBox)sender).Text + e.KeyChar) == false)
+                    if (Common.NumCheck(((TextBox)sender).Text.Remove(((TextBox)sender).SelectionStart, ((TextBox)sender).SelectionLength).Insert(((TextBox)sender).SelectionStart, e.KeyChar.ToString())) == false)
                     {
                         e.Handled = true; //キーイベントキャンセル
                     }

@@ -87,6 +87,7 @@ namespace CalvaNix {
 		public Panel		[]fPanel			=new Panel[21];
 		public ContextMenuStrip contextMenu		=new ContextMenuStrip();
 		public bool			bEventProcessing;
+		bool				bEventSet;			// fsEventSet は一度だけ（ハンドラを重ねて付けない）
 		public sacPrint		Prt;
 		public int			FTyp;
 		public int			FDMax;
@@ -613,7 +614,8 @@ namespace CalvaNix {
 					// deletion; it is reset straight after.
 					BodyTbl.Clear();
 					fDelSw	=true;						//削除フラグを立てる 
-					fsUpdate();
+					// A failed save shows message NGNO and stays in list mode, as S_UPDATE does.
+					if(!fsUpdate()) {fDelSw=false; MsgNo=NGNO; fsMsgDsp(); bEventProcessing=false; return P_LIST;}
 					fDelSw	=false;
 					fsTblClr();
 					((sapTVForm)FORM).Activate();
@@ -647,7 +649,7 @@ namespace CalvaNix {
 						GMax=1;
 					}
 					fDelSw=true;
-					fsUpdate();
+					if(!fsUpdate()) {fDelSw=false; MsgNo=NGNO; fsMsgDsp(); bEventProcessing=false; return P_LIST;}
 					fDelSw=false;
 					fsFieldDsp();
 					fsScrollSet();
@@ -750,10 +752,10 @@ namespace CalvaNix {
 							fScrollEvent.NewValue	=fScrollEvent.OldValue;
 						}
 						fsScrollSet();
-						// Only one calendar exists at a time. The previous one is hidden and
-						// dropped before a new one is created for a date field.
+						// Only one calendar exists at a time. The previous one is disposed
+						// (taken off the form) before a new one is created for a date field.
 						if(monthCalendar!=null && !monthCalendar.IsDisposed) {
-							monthCalendar.Visible	=false;
+							monthCalendar.Dispose();
 							monthCalendar			=null;
 						}
 						fCalendar	="";
@@ -767,9 +769,9 @@ namespace CalvaNix {
 							monthCalendar.DateSelected	+=new DateRangeEventHandler(Calendar_Select);
 							((sapTVForm)FORM).Controls.Add(monthCalendar);
 							monthCalendar.BringToFront();
-							if(FDNo[wc,wg].Text.Length>0) {
-								// The selection covers the whole day, from 00:00:00 to 23:59:59,
-								// so the stored date is shown as selected.
+							if(Common.DateCheck(Common.DVal(FDNo[wc,wg].Text))) {
+								// When the field holds a date, the selection covers the whole day,
+								// from 00:00:00 to 23:59:59, so the stored date is shown as selected.
 								monthCalendar.SelectionStart	=Convert.ToDateTime(Common.DCFmt(FDNo[wc,wg].Text,2)+" 00:00:00");
 								monthCalendar.SelectionEnd		=Convert.ToDateTime(Common.DCFmt(FDNo[wc,wg].Text,2)+" 23:59:59");
 							}
@@ -805,7 +807,7 @@ namespace CalvaNix {
 					// is turned into MSG_NEXT. The pick then advances like Enter.
 					if(monthCalendar!=null) {
 						if(!monthCalendar.IsDisposed) {
-							monthCalendar.Visible=false;
+							monthCalendar.Dispose();
 							monthCalendar		 =null;
 						}
 						if(fCalendar!="") {
@@ -1153,7 +1155,7 @@ namespace CalvaNix {
 							fsTblScroll();
 							ctl=S_RANGECHECK;break;
 						}
-						if(FDMax>Ged && C<=FDMax) {ctl=S_NEXTFIELD;break;}
+						if(FDMax>Ged && C<=FDMax) {ctl=S_FIELDENTER;break;}
 					}
 					ctl=S_COMPLETE;
 					break;
@@ -1573,7 +1575,7 @@ namespace CalvaNix {
 			}
 		}
 		public	void				fsTblAllClr() {
-			fsEventSet();
+			if(!bEventSet) {bEventSet=true; fsEventSet();}
 			fsFieldReset();
 			fsTblClr3();
 			if(bEndSw) { return; }
@@ -1612,9 +1614,9 @@ namespace CalvaNix {
 			if( G2==0 && C2==0) {
 				return;
 			}
-			// No scroll is needed while G is within G1..G2+1 (the blank row included) and C is
-			// within the visible columns.
-			if(G>=G1 && G<=G2+1 && C>=C1 && C<=C2) {
+			// No scroll is needed while G is within the visible rows G1..G2 and C is within the
+			// visible columns.
+			if(G>=G1 && G<=G2 && C>=C1 && C<=C2) {
 				return;
 			}
 			if(G<G1) {
@@ -1856,7 +1858,7 @@ namespace CalvaNix {
 			if(Typ[C]==0 || Typ[C]==3) {
 				if(e.KeyChar!='\r' && e.KeyChar!='\u001b'
 						&& e.KeyChar!='\b' && e.KeyChar!='\t') {
-					if(!Common.NumCheck(((TextBox)sender).Text+e.KeyChar)) {
+					if(!Common.NumCheck(((TextBox)sender).Text.Remove(((TextBox)sender).SelectionStart, ((TextBox)sender).SelectionLength).Insert(((TextBox)sender).SelectionStart, e.KeyChar.ToString()))) {
 						e.Handled=true;
 					}else{
 						e.Handled=false;
