@@ -8,7 +8,7 @@ using Xunit;
 namespace CalvaNix.Tests
 {
     /// <summary>
-    /// #8: sender, printer settings, preview and print, through the main window's menus and tools.
+    /// Sender, printer settings, preview and print, through the main window's menus and tools.
     /// </summary>
     public class PrintTests
     {

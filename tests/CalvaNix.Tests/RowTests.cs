@@ -9,7 +9,7 @@ using Xunit;
 namespace CalvaNix.Tests
 {
     /// <summary>
-    /// #5 宛名の行：入力・更新（F8/F12/F9）、郵便番号の補完と検査、行の編集、列の並べ替え、詳細登録、郵便番号検索。
+    /// 宛名の行：入力・更新（F8/F12/F9）、郵便番号の補完と検査、行の編集、列の並べ替え、詳細登録、郵便番号検索。
     /// キーはフォームの KeyDown（KeyPreview で sacTVForm.Form_KeyDown に届く）として、クリックはコントロールの
     /// MouseDown／Click として送る。
     /// </summary>
