@@ -128,7 +128,7 @@ namespace CalvaNix
         private void sapIng_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
 
-            ((sacMain)((sapMain)this.Tag).Entry).ChildButton_Click(sender, e);
+            ((sacMain)((sapMain)this.Tag).Entry).ChildForm_FormClosing(sender, e);
 
         }
     }

@@ -1409,13 +1409,13 @@ namespace CalvaNix
             fsPaint(0, 0, Target, ANo, APanel1, APanel2, g, _akaku, _aoffset, fANo, fAAdd1, fAAdd2, fANm1, fANm2);
         }
         public void fsPaintS(System.Windows.Forms.Panel Target,
-                                System.Windows.Forms.Panel ANo,
-                                System.Windows.Forms.Panel APanel1,
-                                System.Windows.Forms.Panel APanel2,
+                                System.Windows.Forms.Panel SNo,
+                                System.Windows.Forms.Panel SPanel1,
+                                System.Windows.Forms.Panel SPanel2,
                                 System.Drawing.Graphics g
                                 )
         {
-            fsPaint(0, 0, Target, ANo, APanel1, APanel2, g, _skaku, _soffset, fSNo, fSAdd1, fSAdd2, fSNm1, fSNm2);
+            fsPaint(0, 0, Target, SNo, SPanel1, SPanel2, g, _skaku, _soffset, fSNo, fSAdd1, fSAdd2, fSNm1, fSNm2);
         }
         void fsPaint(int x, int y,
                                 System.Windows.Forms.Panel Target,
@@ -1423,22 +1423,22 @@ namespace CalvaNix
                                 System.Windows.Forms.Panel APanel1,
                                 System.Windows.Forms.Panel APanel2,
                                 System.Drawing.Graphics g,
-                                float _akaku,
-                                int _aoffset,
-                                string fANo,
-                                string fAAdd1,
-                                string fAAdd2,
-                                string fANm1,
-                                string fANm2
+                                float kaku,
+                                int offSet,
+                                string no,
+                                string add1,
+                                string add2,
+                                string nm1,
+                                string nm2
                                 )
         {
             // Target picks which of the three boxes is being painted; the same call is made once
             // per box.
             if (Target == ANo)
             {
-                string tmpStr = fANo;
+                string tmpStr = no;
                 //文字を縦に描画
-                DrawStringFloatFormat(x, y, Common.FullStr(tmpStr), ANo, _akaku, _aoffset, g);
+                DrawStringFloatFormat(x, y, Common.FullStr(tmpStr), ANo, kaku, offSet, g);
 
                 // A non-default cursor marks the box as being dragged, which triggers the corner
                 // markers.
@@ -1453,7 +1453,7 @@ namespace CalvaNix
                 string[] tmpStr;
                 if (Target == APanel1)
                 {
-                    string[] astr = { fAAdd1, fAAdd2 };
+                    string[] astr = { add1, add2 };
                     tmpStr = astr;
 
                     if (_kakikata)
@@ -1472,7 +1472,7 @@ namespace CalvaNix
                 }
                 else if (Target == APanel2)
                 {
-                    string[] astr = { fANm1, fANm2 };
+                    string[] astr = { nm1, nm2 };
                     tmpStr = astr;
                     if (_kakikata)
                     {
@@ -1623,7 +1623,7 @@ namespace CalvaNix
         public override void fsHoukouKey(Object sender)
         {
             // Nothing happens when no box is selected.
-            if (((sapDPrint)FORM).TergetPanel == null)
+            if (((sapDPrint)FORM).TargetPanel == null)
             {
                 return;
             }
@@ -1633,56 +1633,56 @@ namespace CalvaNix
             {
                 case 53:
                     #region 【左移動】
-                    ((sapDPrint)FORM).TergetPanel.Left -= 1;    // 左へ1移動
+                    ((sapDPrint)FORM).TargetPanel.Left -= 1;    // 左へ1移動
                     break;
                 #endregion
 
                 case 54:
                     #region 【右移動】
-                    ((sapDPrint)FORM).TergetPanel.Left += 1;    // 右へ1移動
+                    ((sapDPrint)FORM).TargetPanel.Left += 1;    // 右へ1移動
                     break;
                 #endregion
 
                 case 55:
                     #region 【上移動】
-                    ((sapDPrint)FORM).TergetPanel.Top -= 1;     // 上へ1移動
+                    ((sapDPrint)FORM).TargetPanel.Top -= 1;     // 上へ1移動
                     break;
                 #endregion
 
                 case 56:
                     #region 【下移動】
-                    ((sapDPrint)FORM).TergetPanel.Top += 1;     // 下へ1移動
+                    ((sapDPrint)FORM).TargetPanel.Top += 1;     // 下へ1移動
                     break;
                 #endregion
 
                 case 57:
                     #region 【幅縮小】
                     // Width and height never shrink below 1 px.
-                    if (((sapDPrint)FORM).TergetPanel.Width > 1)
+                    if (((sapDPrint)FORM).TargetPanel.Width > 1)
                     {
-                        ((sapDPrint)FORM).TergetPanel.Width -= 1; // 幅を1縮小
+                        ((sapDPrint)FORM).TargetPanel.Width -= 1; // 幅を1縮小
                     }
                     break;
                 #endregion
 
                 case 58:
                     #region 【幅拡大】
-                    ((sapDPrint)FORM).TergetPanel.Width += 1;   // 幅を1拡大
+                    ((sapDPrint)FORM).TargetPanel.Width += 1;   // 幅を1拡大
                     break;
                 #endregion
 
                 case 59:
                     #region 【高さ縮小】
-                    if (((sapDPrint)FORM).TergetPanel.Height > 1)
+                    if (((sapDPrint)FORM).TargetPanel.Height > 1)
                     {
-                        ((sapDPrint)FORM).TergetPanel.Height -= 1;  // 高さを1縮小
+                        ((sapDPrint)FORM).TargetPanel.Height -= 1;  // 高さを1縮小
                     }
                     break;
                 #endregion
 
                 case 60:
                     #region 【高さ拡大】
-                    ((sapDPrint)FORM).TergetPanel.Height += 1;  // 高さを1拡大
+                    ((sapDPrint)FORM).TargetPanel.Height += 1;  // 高さを1拡大
                     break;
 #endregion
             }

@@ -87,14 +87,14 @@ namespace CalvaNix
 			}
 
 			bool			recordOk = true;
-			int				recordCount = csvWkList.GetRow();
+			int				fieldCount = csvWkList.GetRow();
 
 			for ( int i = 1; i <= csvWkList.fDataMax; i++ )
 			{
 				csvWkList.Restore( i );
 				// Every row must have the same field count as the first check found. A ragged file
 				// is refused before any data changes.
-				if ( csvWkList.GetRow() != recordCount )
+				if ( csvWkList.GetRow() != fieldCount )
 				{
 					recordOk = false;
 					break;
@@ -440,7 +440,7 @@ namespace CalvaNix
 			return true;
 		}
 
-		public void ChildButton_Click( Object sender, FormClosingEventArgs e )
+		public void ChildForm_FormClosing( Object sender, FormClosingEventArgs e )
 		{
 			if ( EndMessageDsp() )
 				return;
@@ -974,12 +974,12 @@ namespace CalvaNix
 			case "ContextMenu25":
 				InsertSyori();
 				return true;
-			case "MenuItem26":	// Excel転送
-				sapDialog		dlgXLS = new sapD110( YBM );
+			case "MenuItem26":	// 差出人登録
+				sapDialog		dlgSender = new sapD110( YBM );
 
-				dlgXLS.fSndCd = Common.NFmt( tvList.SelectedNode.Index, 9, 0, 0, 1 );
-				dlgXLS.Tag = FORM;
-				dlgXLS.ShowDialog();
+				dlgSender.fSndCd = Common.NFmt( tvList.SelectedNode.Index, 9, 0, 0, 1 );
+				dlgSender.Tag = FORM;
+				dlgSender.ShowDialog();
 				break;
 			case "MenuItem41":	// ヘルプ...
 				Common.OpenDoc( Application.StartupPath + "\\ZALRAVEXHelp.chm" );
@@ -1220,9 +1220,9 @@ namespace CalvaNix
 			FORM.fSndCd = BodyTbl.LGet();
 			FORM.fRetCd = "";
 			FORM.fRetNm = "";
-			sapD120			dlgKanshu = new sapD120( YBM );
-			dlgKanshu.Tag = FORM;
-			dlgKanshu.ShowDialog();
+			sapD120			dlgDetail = new sapD120( YBM );
+			dlgDetail.Tag = FORM;
+			dlgDetail.ShowDialog();
 			if ( FORM.fRetCd != "" )
 			{
 				BodyTbl.LSet( FORM.fRetCd );

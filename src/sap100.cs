@@ -354,8 +354,8 @@ namespace CalvaNix
             this.MinimizeBox = false;
             this.Name = "sap100";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.ClientSizeChanged += new System.EventHandler(this.sapYbm_Resize);
-            this.Activated += new System.EventHandler(this.sapYbm_Resize);
+            this.ClientSizeChanged += new System.EventHandler(this.sap100_Resize);
+            this.Activated += new System.EventHandler(this.sap100_Resize);
             this.Load += new System.EventHandler(this.sap100_Load);
             this.Controls.SetChildIndex(this.BasePanel, 0);
             this.Controls.SetChildIndex(this.DummyTextPanel, 0);
@@ -508,7 +508,7 @@ namespace CalvaNix
             Entry.fPoint = Entry.fsExecute(Entry.fPoint, this);
         }
 
-        protected void sapYbm_Resize(object sender, System.EventArgs e)
+        protected void sap100_Resize(object sender, System.EventArgs e)
         {
             WindowSizeChanged();
         }

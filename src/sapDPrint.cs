@@ -880,7 +880,7 @@ namespace CalvaNix
             this.Controls.Add(this.buttonCANCEL);
             this.Controls.Add(this.buttonOK);
             this.Name = "sapDPrint";
-            this.Load += new System.EventHandler(this.sapPrint_Load);
+            this.Load += new System.EventHandler(this.sapDPrint_Load);
             this.groupBox7.ResumeLayout(false);
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();
@@ -924,7 +924,7 @@ namespace CalvaNix
         /// <summary>
         /// Entry must be set and linked to this form before fsInitControl and fsExecute run on it.
         /// </summary>
-        private void sapPrint_Load(object sender, System.EventArgs e)
+        private void sapDPrint_Load(object sender, System.EventArgs e)
         {
             Entry = SACDPrint;
             Entry.FORM = this;
@@ -1108,18 +1108,18 @@ namespace CalvaNix
         /// Starts a drag. The screen position is stored so Mouse_Move can measure later moves in
         /// the same frame.
         /// </summary>
-        private void Terget_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Target_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             bDown = true;
             Point p = ((Panel)sender).PointToScreen(new Point(e.X, e.Y));
             SP.X = p.X;
             SP.Y = p.Y;
         }
-        private void Terget_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Target_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             bDown = false;
         }
-        private void Terget_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Target_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Mouse_Move(sender, e);
         }
@@ -1131,28 +1131,28 @@ namespace CalvaNix
         /// </summary>
         private void Init_MouseClick(object sender, System.EventArgs e)
         {
-            if (TergetPanel != null)
+            if (TargetPanel != null)
             {
-                TergetPanel.MouseUp -= new MouseEventHandler(Terget_MouseUp);
-                TergetPanel.MouseMove -= new MouseEventHandler(Terget_MouseMove);
-                TergetPanel.MouseDown -= new MouseEventHandler(Terget_MouseDown);
+                TargetPanel.MouseUp -= new MouseEventHandler(Target_MouseUp);
+                TargetPanel.MouseMove -= new MouseEventHandler(Target_MouseMove);
+                TargetPanel.MouseDown -= new MouseEventHandler(Target_MouseDown);
 
-                TergetPanel.Cursor = Cursors.Default;
-                TergetPanel.Invalidate();
+                TargetPanel.Cursor = Cursors.Default;
+                TargetPanel.Invalidate();
                 // Lets the previous panel repaint in its unselected state before the new panel is
                 // brought forward.
                 Application.DoEvents();
             }
 
-            TergetPanel = (Panel)sender;
+            TargetPanel = (Panel)sender;
 
-            TergetPanel.MouseUp += new MouseEventHandler(Terget_MouseUp);
-            TergetPanel.MouseMove += new MouseEventHandler(Terget_MouseMove);
-            TergetPanel.MouseDown += new MouseEventHandler(Terget_MouseDown);
+            TargetPanel.MouseUp += new MouseEventHandler(Target_MouseUp);
+            TargetPanel.MouseMove += new MouseEventHandler(Target_MouseMove);
+            TargetPanel.MouseDown += new MouseEventHandler(Target_MouseDown);
 
             // Puts the selected area on top so overlapping areas do not hide its edges.
-            TergetPanel.BringToFront();
-            TergetPanel.Invalidate();
+            TargetPanel.BringToFront();
+            TargetPanel.Invalidate();
 
             // Focus goes to DummyText, which sits in a 1 px high panel. When focus leaves it,
             // DummyText_Leave ends the selection.
@@ -1161,26 +1161,26 @@ namespace CalvaNix
         /// <summary>
         /// The panel currently selected for dragging, or null when none is selected.
         /// </summary>
-        public Panel TergetPanel;
+        public Panel TargetPanel;
         private void DummyText_Enter(object sender, System.EventArgs e)
         {
         }
 
         /// <summary>
         /// Focus moving to any other control ends the selection. The handlers are removed and
-        /// TergetPanel becomes null, so the next click starts fresh.
+        /// TargetPanel becomes null, so the next click starts fresh.
         /// </summary>
         private void DummyText_Leave(object sender, System.EventArgs e)
         {
-            if (TergetPanel != null)
+            if (TargetPanel != null)
             {
-                TergetPanel.MouseUp -= new MouseEventHandler(Terget_MouseUp);
-                TergetPanel.MouseMove -= new MouseEventHandler(Terget_MouseMove);
-                TergetPanel.MouseDown -= new MouseEventHandler(Terget_MouseDown);
+                TargetPanel.MouseUp -= new MouseEventHandler(Target_MouseUp);
+                TargetPanel.MouseMove -= new MouseEventHandler(Target_MouseMove);
+                TargetPanel.MouseDown -= new MouseEventHandler(Target_MouseDown);
 
-                TergetPanel.Cursor = Cursors.Default;
-                TergetPanel.Invalidate();
-                TergetPanel = null;
+                TargetPanel.Cursor = Cursors.Default;
+                TargetPanel.Invalidate();
+                TargetPanel = null;
                 Application.DoEvents();
             }
         }
