@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Threading;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace CalvaNix
 {
@@ -26,7 +25,6 @@ namespace CalvaNix
 		int					threadIdx;
 		public	sapIng			ChildForm;
 		public	Thread			YBMThread;
-		OyaCallback			o;
 
 		private void CsvOut()
 		{
@@ -242,13 +240,7 @@ namespace CalvaNix
 
 		public delegate void OyaCallback(string str);
 
-		public event OyaCallback OyaListener
-		{
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			add { o += value; }
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove { o -= value; }
-		}
+		public event OyaCallback OyaListener;
 
 		private void YBMIn()
 		{
@@ -301,7 +293,7 @@ namespace CalvaNix
 			// YBM is being replaced.
 			FORM.Enabled = false;
 
-			o += new OyaCallback( OyaAction );
+			OyaListener += new OyaCallback( OyaAction );
 			// 先に 0 にする。小さなファイルでは、ワーカーが下のループより先に 9 を立てて終わる。
 			threadIdx = 0;
 			// 中止 (Abort) は ThreadProc の外へ出さない。Mono では捕まえないとプログラムごと落ちる。
@@ -325,7 +317,7 @@ namespace CalvaNix
 				Thread.Sleep( 50 );	// Javaの Sleep( ms ) に相当。
 			}
 
-			o -= new OyaCallback( OyaAction );
+			OyaListener -= new OyaCallback( OyaAction );
 			ChildForm.Close();
 			ChildForm.Dispose();
 			FORM.Enabled	= true;
@@ -394,7 +386,7 @@ namespace CalvaNix
 				paramArray[i].KeySet(3);
 				// This call runs on the worker thread. OyaAction only writes threadIdx, which the
 				// UI thread reads.
-				o( Convert.ToString(i) );
+				OyaListener( Convert.ToString(i) );
 				Application.DoEvents();
 			}
 			// Buckets are imported in ascending order, so YBM is filled in code order before the
@@ -411,7 +403,7 @@ namespace CalvaNix
 				paramArray[i].Clear();
 			// "終了" is the marker OyaAction maps to 9, which lets the progress loop and
 			// EndMessageDsp finish.
-			o( "終了" );
+			OyaListener( "終了" );
 		}
 
 		public void OyaAction(String str)
