@@ -24,7 +24,7 @@ namespace CalvaNix
             // that fsEntrySelect later knows which field the lookup result belongs to.
             if ((Button)sender == fButton[1])
             {
-                C = (int)(3);
+                C = 3;
                 sapBase FORM2 = new sapYbm(this.YBM);
                 // fRetCd and fRetNm are cleared before the lookup opens, so a result left over
                 // from an earlier lookup is never taken as the new one.
@@ -33,7 +33,7 @@ namespace CalvaNix
                 FORM2.Tag = FORM;
                 FORM2.Show();
             }
-            return (int)(22);
+            return 22;
         }
 
 
@@ -47,15 +47,15 @@ namespace CalvaNix
                 // 7, so "1234567" becomes "123-4567".
                 if (Common.Len(FORM.fRetCd) == 7)
                 {
-                    Wrkx = Common.Mid(FORM.fRetCd, (int)(1), (int)(3)) + "-" + Common.Mid(FORM.fRetCd, (int)(4), (int)(4));
+                    Wrkx = Common.Mid(FORM.fRetCd, 1, 3) + "-" + Common.Mid(FORM.fRetCd, 4, 4);
                 }
                 else
                 {
                     Wrkx = FORM.fRetCd;
                 }
-                return (int)(12);
+                return 12;
             }
-            return (int)(0);
+            return 0;
         }
 
 
@@ -78,12 +78,12 @@ namespace CalvaNix
         {
             // Five entry fields. The last fsFeSet argument is the field length: 40 for the name
             // fields, 8 for the hyphenated postal code and 50 for each address line.
-            fsFdSet((int)(5), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0));
-            fsFeSet((int)(1), (int)(2), (int)(1), (int)(1), (int)(0), (int)(0), (int)(40));
-            fsFeSet((int)(2), (int)(2), (int)(2), (int)(2), (int)(0), (int)(0), (int)(40));
-            fsFeSet((int)(3), (int)(1), (int)(3), (int)(3), (int)(0), (int)(0), (int)(8));
-            fsFeSet((int)(4), (int)(2), (int)(4), (int)(4), (int)(0), (int)(0), (int)(50));
-            fsFeSet((int)(5), (int)(2), (int)(5), (int)(5), (int)(0), (int)(0), (int)(50));
+            fsFdSet(5, 0, 0, 0, 0, 0, 0, 0, 0);
+            fsFeSet(1, 2, 1, 1, 0, 0, 40);
+            fsFeSet(2, 2, 2, 2, 0, 0, 40);
+            fsFeSet(3, 1, 3, 3, 0, 0, 8);
+            fsFeSet(4, 2, 4, 4, 0, 0, 50);
+            fsFeSet(5, 2, 5, 5, 0, 0, 50);
   
 
         }
@@ -119,8 +119,8 @@ namespace CalvaNix
             fsSInit();
             bUpdate = false;
 
-            HeadTbl.FileName((int)(4), false);
-            BodyTbl.FileName((int)(4), false);
+            HeadTbl.FileName(4, false);
+            BodyTbl.FileName(4, false);
         }
 
         public override bool fsMenuPopup()
@@ -147,28 +147,28 @@ namespace CalvaNix
               case 1:
                 // Each case stores the accepted input in the matching HeadTbl column and then
                 // shows the stored value, so the textbox always matches what fsUpdate will save.
-                HeadTbl.ISet((int)(1), Wrkx);
-                ((TextBox)FDNo[C,0]).Text = HeadTbl.IGet((int)(1));
+                HeadTbl.ISet(1, Wrkx);
+                ((TextBox)FDNo[C,0]).Text = HeadTbl.IGet(1);
                 break;
 
               case 2:
-                HeadTbl.ISet((int)(2), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(2));
+                HeadTbl.ISet(2, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(2);
                 break;
 
               case 3:
-                HeadTbl.ISet((int)(3), Wrkx);
-               ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(3));
+                HeadTbl.ISet(3, Wrkx);
+               ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(3);
                 break;
 
               case 4:
-                HeadTbl.ISet((int)(4), Wrkx);
-               ((TextBox)FDNo[C, 0]).Text  = HeadTbl.IGet((int)(4));
+                HeadTbl.ISet(4, Wrkx);
+               ((TextBox)FDNo[C, 0]).Text  = HeadTbl.IGet(4);
                 break;
 
               case 5:
-                HeadTbl.ISet((int)(5), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(5));
+                HeadTbl.ISet(5, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(5);
                 break;
 
              
@@ -208,18 +208,18 @@ namespace CalvaNix
             // The lock covers the ZALRAVEX search and write-back. The row key is "SAF", the sender code
             // and "000000000".
             ZALRAVEX.Lock(true);
-            ZALRAVEX.KeySet((int)(1), (int)(2), (int)(3));
+            ZALRAVEX.KeySet(1, 2, 3);
             // When no matching row is found, a header row of 50 fields is added for the list and
             // filled like a found one.
             if (!ZALRAVEX.Search("SAF", FORM.fSndCd, "000000000"))
             {
                 ZALRAVEX.LAdd("SAF," + FORM.fSndCd + ",000000000" + new string(',', 47));
             }
-            ZALRAVEX.ISet((int)(5), HeadTbl.IGet((int)(1)));
-            ZALRAVEX.ISet((int)(6), HeadTbl.IGet((int)(2)));
-            ZALRAVEX.ISet((int)(7), HeadTbl.IGet((int)(3)));
-            ZALRAVEX.ISet((int)(8), HeadTbl.IGet((int)(4)));
-            ZALRAVEX.ISet((int)(9), HeadTbl.IGet((int)(5)));
+            ZALRAVEX.ISet(5, HeadTbl.IGet(1));
+            ZALRAVEX.ISet(6, HeadTbl.IGet(2));
+            ZALRAVEX.ISet(7, HeadTbl.IGet(3));
+            ZALRAVEX.ISet(8, HeadTbl.IGet(4));
+            ZALRAVEX.ISet(9, HeadTbl.IGet(5));
 
             ZALRAVEX.UnLock(true);
             FORM.Close();
@@ -256,11 +256,11 @@ namespace CalvaNix
 
             }
 
-            ((TextBox)FDNo[1, 0]).Text = HeadTbl.IGet((int)(1));
-            ((TextBox)FDNo[2, 0]).Text = HeadTbl.IGet((int)(2));
-            ((TextBox)FDNo[3, 0]).Text = HeadTbl.IGet((int)(3));
-            ((TextBox)FDNo[4, 0]).Text = HeadTbl.IGet((int)(4));
-            ((TextBox)FDNo[5, 0]).Text = HeadTbl.IGet((int)(5));
+            ((TextBox)FDNo[1, 0]).Text = HeadTbl.IGet(1);
+            ((TextBox)FDNo[2, 0]).Text = HeadTbl.IGet(2);
+            ((TextBox)FDNo[3, 0]).Text = HeadTbl.IGet(3);
+            ((TextBox)FDNo[4, 0]).Text = HeadTbl.IGet(4);
+            ((TextBox)FDNo[5, 0]).Text = HeadTbl.IGet(5);
 
         }
 
@@ -299,7 +299,7 @@ namespace CalvaNix
                 fsCheck0();
                 if (((TextBox)FDNo[C, 0]).TextLength < 1)
                 {
-                    R = (int)(1);
+                    R = 1;
                     return;
                 }
                 break;
@@ -312,12 +312,12 @@ namespace CalvaNix
                 fsCheck0();
                 // When the code is unchanged and the address field already has text, the address
                 // is only replaced if the lookup window returned a name.
-                if (HeadTbl.IGet((int)(3)) == Wrkx & Common.Len(((TextBox)FDNo[C + 1, 0]).Text) > 1)
+                if (HeadTbl.IGet(3) == Wrkx & Common.Len(((TextBox)FDNo[C + 1, 0]).Text) > 1)
                 {
                     if (FORM.fRetNm != "")
                     {
-                        HeadTbl.ISet((int)(4), FORM.fRetNm);
-                        ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet((int)(4));
+                        HeadTbl.ISet(4, FORM.fRetNm);
+                        ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet(4);
                         FORM.fRetNm = "";
                     }
                 }
@@ -325,9 +325,9 @@ namespace CalvaNix
                 {
                     // An accepted code is either 7 characters with no hyphen or 8 characters with
                     // a hyphen. Anything else sets R to 1 and leaves the field.
-                    if (Common.Pos(Wrkx, "-", (int)(1)) == 0 & Common.Len(Wrkx) != 7 | Common.Pos(Wrkx, "-", (int)(1)) != 0 & Common.Len(Wrkx) != 8 & Common.Len(Wrkx) != 0)
+                    if (Common.Pos(Wrkx, "-", 1) == 0 & Common.Len(Wrkx) != 7 | Common.Pos(Wrkx, "-", 1) != 0 & Common.Len(Wrkx) != 8 & Common.Len(Wrkx) != 0)
                     {
-                        R = (int)(1);
+                        R = 1;
                         return;
                     }
 
@@ -335,11 +335,11 @@ namespace CalvaNix
                     {
                         // The hyphen is removed before the search, so "123-4567" becomes
                         // "1234567".
-                        int k = Common.Pos(Wrkx, "-", (int)(1));
+                        int k = Common.Pos(Wrkx, "-", 1);
                         string w = "";
                         if (k > 0)
                         {
-                            w = Common.Mid(Wrkx, (int)(1), k - 1) + Common.Mid(Wrkx, k + 1, Common.Len(Wrkx) - k);
+                            w = Common.Mid(Wrkx, 1, k - 1) + Common.Mid(Wrkx, k + 1, Common.Len(Wrkx) - k);
                         }
                         else
                         {
@@ -350,26 +350,26 @@ namespace CalvaNix
                         {
                             // The address is built by joining YBM columns 7, 8 and 9. A failed
                             // search clears it rather than keeping the old address.
-                            HeadTbl.ISet((int)(4), YBM.IGet((int)(7)) + YBM.IGet((int)(8)) + YBM.IGet((int)(9)));
+                            HeadTbl.ISet(4, YBM.IGet(7) + YBM.IGet(8) + YBM.IGet(9));
                         }
                         else
                         {
-                            HeadTbl.ISet((int)(4), "");
+                            HeadTbl.ISet(4, "");
                         }
 
                         // A bare code longer than 4 characters gets a hyphen after the third
                         // character, so "1234567" becomes "123-4567".
                         if (Common.Len(Wrkx) > 4 & k == 0)
                         {
-                            Wrkx = Common.Mid(Wrkx, (int)(1), (int)(3)) + "-" + Common.Mid(Wrkx, (int)(4), Common.Len(Wrkx) - ((int)(3)));
+                            Wrkx = Common.Mid(Wrkx, 1, 3) + "-" + Common.Mid(Wrkx, 4, Common.Len(Wrkx) - 3);
                         }
                     }
                     else
                     {
-                        HeadTbl.ISet((int)(4), FORM.fRetNm);
+                        HeadTbl.ISet(4, FORM.fRetNm);
                     }
 
-                    ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet((int)(4));
+                    ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet(4);
                     FORM.fRetNm = "";
                 }
 
@@ -446,7 +446,7 @@ namespace CalvaNix
             }
             // Reached only by cases that break. The default case and failed checks return first,
             // leaving R unchanged.
-            R = (int)(0);
+            R = 0;
         }
 
 

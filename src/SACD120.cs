@@ -20,14 +20,14 @@ namespace CalvaNix
             // Same lookup flow as the sender dialog, except that the postal code is field 4 here.
             if ((Button)sender == fButton[1])
             {
-                C = (int)(4);  
+                C = 4;  
                 sapBase FORM2 = new sapYbm(this.YBM);
                 FORM.fRetCd = "";
                 FORM.fRetNm = "";
                 FORM2.Tag = FORM;
                 FORM2.Show();
             }
-            return (int)(22);
+            return 22;
         }
 
 
@@ -41,15 +41,15 @@ namespace CalvaNix
                 // 7 of the returned value.
                 if (Common.Len(FORM.fRetCd) == 7)
                 {
-                    Wrkx = Common.Mid(FORM.fRetCd, (int)(1), (int)(3)) + "-" + Common.Mid(FORM.fRetCd, (int)(4), (int)(4));
+                    Wrkx = Common.Mid(FORM.fRetCd, 1, 3) + "-" + Common.Mid(FORM.fRetCd, 4, 4);
                 }
                 else
                 {
                     Wrkx = FORM.fRetCd;  
                 }
-                return (int)(12);
+                return 12;
             }
-            return (int)(0);
+            return 0;
         }
 
         public override void fsOptionClick(object sender)
@@ -70,16 +70,16 @@ namespace CalvaNix
             // Nine fields. Field 4 is the 8-character postal code, 5 and 6 are 50-character
             // address lines, 7 and 8 allow 15 characters, and field 9 is the radio group with
             // length 2.
-            fsFdSet((int)(9), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0), (int)(0));
-            fsFeSet((int)(1), (int)(2), (int)(1), (int)(1), (int)(0), (int)(0), (int)(40));
-            fsFeSet((int)(2), (int)(2), (int)(2), (int)(2), (int)(0), (int)(0), (int)(40));
-            fsFeSet((int)(3), (int)(2), (int)(3), (int)(3), (int)(0), (int)(0), (int)(10));
-            fsFeSet((int)(4), (int)(1), (int)(4), (int)(4), (int)(0), (int)(0), (int)(8));
-            fsFeSet((int)(5), (int)(2), (int)(5), (int)(5), (int)(0), (int)(0), (int)(50));
-            fsFeSet((int)(6), (int)(2), (int)(6), (int)(6), (int)(0), (int)(0), (int)(50));
-            fsFeSet((int)(7), (int)(1), (int)(7), (int)(7), (int)(0), (int)(0), (int)(15));
-            fsFeSet((int)(8), (int)(1), (int)(8), (int)(8), (int)(0), (int)(0), (int)(15));
-            fsFeSet((int)(9), (int)(5), (int)(9), (int)(9), (int)(0), (int)(0), (int)(2));
+            fsFdSet(9, 0, 0, 0, 0, 0, 0, 0, 0);
+            fsFeSet(1, 2, 1, 1, 0, 0, 40);
+            fsFeSet(2, 2, 2, 2, 0, 0, 40);
+            fsFeSet(3, 2, 3, 3, 0, 0, 10);
+            fsFeSet(4, 1, 4, 4, 0, 0, 8);
+            fsFeSet(5, 2, 5, 5, 0, 0, 50);
+            fsFeSet(6, 2, 6, 6, 0, 0, 50);
+            fsFeSet(7, 1, 7, 7, 0, 0, 15);
+            fsFeSet(8, 1, 8, 8, 0, 0, 15);
+            fsFeSet(9, 5, 9, 9, 0, 0, 2);
 
         }
 
@@ -120,8 +120,8 @@ namespace CalvaNix
             fsSInit();
             bUpdate = false;
 
-            HeadTbl.FileName((int)(4), false);
-            BodyTbl.FileName((int)(4), false);
+            HeadTbl.FileName(4, false);
+            BodyTbl.FileName(4, false);
         }
 
         public override bool fsMenuPopup()
@@ -146,54 +146,54 @@ namespace CalvaNix
             switch (C)
             {              
               case 1:
-                HeadTbl.ISet((int)(1), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(1));
+                HeadTbl.ISet(1, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(1);
                 break;
 
               case 2:
-                HeadTbl.ISet((int)(2), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(2));
+                HeadTbl.ISet(2, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(2);
                 break;
 
               case 3:
-                HeadTbl.ISet((int)(3), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(3));
+                HeadTbl.ISet(3, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(3);
                 break;
 
               case 4:
-                HeadTbl.ISet((int)(4), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(4));
+                HeadTbl.ISet(4, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(4);
                 break;
 
               case 5:
-                HeadTbl.ISet((int)(5), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(5));
+                HeadTbl.ISet(5, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(5);
                 break;
 
               case 6:
-                HeadTbl.ISet((int)(6), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(6));
+                HeadTbl.ISet(6, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(6);
                 break;
 
               case 7:
-                HeadTbl.ISet((int)(7), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(7));
+                HeadTbl.ISet(7, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(7);
                 break;
 
               case 8:
-                HeadTbl.ISet((int)(8), Wrkx);
-                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet((int)(8));
+                HeadTbl.ISet(8, Wrkx);
+                ((TextBox)FDNo[C, 0]).Text = HeadTbl.IGet(8);
                 break;
 
               case 9:
                 // Field 9 is stored as "1" when radioButton1 is checked and as "0" otherwise.
                 if (((sapD120)FORM).radioButton1.Checked)
                 {
-                    HeadTbl.ISet((int)(9), "1"); 
+                    HeadTbl.ISet(9, "1"); 
                 }
                 else
                 {
-                    HeadTbl.ISet((int)(9), "0");
+                    HeadTbl.ISet(9, "0");
                 }
                 break;
             }
@@ -231,7 +231,7 @@ namespace CalvaNix
         {
             ((sapBase)FORM.Tag).fRetCd = HeadTbl.LGet();
 
-            ((sapD120)FORM).Close();
+            FORM.Close();
             this.bEndSw = true;
             return true;
         }
@@ -255,14 +255,14 @@ namespace CalvaNix
             HeadTbl.LSet(((sapBase)FORM.Tag).fSndCd);
             fsFieldInit();
 
-            ((TextBox)FDNo[1, 0]).Text = HeadTbl.IGet((int)(1));
-            ((TextBox)FDNo[2, 0]).Text = HeadTbl.IGet((int)(2));
-            ((TextBox)FDNo[3, 0]).Text = HeadTbl.IGet((int)(3));
-            ((TextBox)FDNo[4, 0]).Text = HeadTbl.IGet((int)(4));
-            ((TextBox)FDNo[5, 0]).Text = HeadTbl.IGet((int)(5));
-            ((TextBox)FDNo[6, 0]).Text = HeadTbl.IGet((int)(6));
-            ((TextBox)FDNo[7, 0]).Text = HeadTbl.IGet((int)(7));
-            ((TextBox)FDNo[8, 0]).Text = HeadTbl.IGet((int)(8));
+            ((TextBox)FDNo[1, 0]).Text = HeadTbl.IGet(1);
+            ((TextBox)FDNo[2, 0]).Text = HeadTbl.IGet(2);
+            ((TextBox)FDNo[3, 0]).Text = HeadTbl.IGet(3);
+            ((TextBox)FDNo[4, 0]).Text = HeadTbl.IGet(4);
+            ((TextBox)FDNo[5, 0]).Text = HeadTbl.IGet(5);
+            ((TextBox)FDNo[6, 0]).Text = HeadTbl.IGet(6);
+            ((TextBox)FDNo[7, 0]).Text = HeadTbl.IGet(7);
+            ((TextBox)FDNo[8, 0]).Text = HeadTbl.IGet(8);
 
             // Any value other than 1, including a blank one, selects radioButton2.
             if (HeadTbl.IGetInt(9) == 1)
@@ -310,7 +310,7 @@ namespace CalvaNix
                 fsCheck0();
                 if (((TextBox)FDNo[C, 0]).TextLength < 1)
                 {
-                    R = (int)(1);
+                    R = 1;
                     return;
                 }
                 break;
@@ -327,12 +327,12 @@ namespace CalvaNix
                 fsCheck0();
                 // When the postal code is unchanged and the address already has text, the address
                 // is only replaced by a pending lookup name.
-                if (HeadTbl.IGet((int)(4)) == Wrkx & Common.Len(((TextBox)FDNo[C + 1, 0]).Text) > 1)
+                if (HeadTbl.IGet(4) == Wrkx & Common.Len(((TextBox)FDNo[C + 1, 0]).Text) > 1)
                 {
                     if (FORM.fRetNm != "")
                     {
-                        HeadTbl.ISet((int)(5), FORM.fRetNm);
-                        ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet((int)(5));
+                        HeadTbl.ISet(5, FORM.fRetNm);
+                        ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet(5);
                         FORM.fRetNm = "";
                     }
                 }
@@ -340,21 +340,21 @@ namespace CalvaNix
                 {
                     // Accepted forms are 7 characters with no hyphen or 8 characters with a
                     // hyphen. Otherwise R is set to 1.
-                    if (Common.Pos(Wrkx, "-", (int)(1)) == 0 & Common.Len(Wrkx) != 7 | Common.Pos(Wrkx, "-", (int)(1)) != 0 & Common.Len(Wrkx) != 8 & Common.Len(Wrkx) != 0)
+                    if (Common.Pos(Wrkx, "-", 1) == 0 & Common.Len(Wrkx) != 7 | Common.Pos(Wrkx, "-", 1) != 0 & Common.Len(Wrkx) != 8 & Common.Len(Wrkx) != 0)
                     {
-                        R = (int)(1);
+                        R = 1;
                         return;
                     }
 
                     if (FORM.fRetNm == "")
                     {
-                        int k = Common.Pos(Wrkx, "-", (int)(1));
+                        int k = Common.Pos(Wrkx, "-", 1);
                         string w = "";
                         if (k > 0)
                         {
                             // The hyphen is stripped for the YBM search, so "123-4567" becomes
                             // "1234567".
-                            w = Common.Mid(Wrkx, (int)(1), k - 1) + Common.Mid(Wrkx, k + 1, Common.Len(Wrkx) - k);
+                            w = Common.Mid(Wrkx, 1, k - 1) + Common.Mid(Wrkx, k + 1, Common.Len(Wrkx) - k);
                         }
                         else
                         {
@@ -365,25 +365,25 @@ namespace CalvaNix
                         {
                             // The address is built from YBM columns 7, 8 and 9. When nothing is
                             // found the address becomes empty.
-                            HeadTbl.ISet((int)(5), YBM.IGet((int)(7)) + YBM.IGet((int)(8)) + YBM.IGet((int)(9)));
+                            HeadTbl.ISet(5, YBM.IGet(7) + YBM.IGet(8) + YBM.IGet(9));
                         }
                         else
                         {
-                            HeadTbl.ISet((int)(5), "");
+                            HeadTbl.ISet(5, "");
                         }
 
                         // A bare code longer than 4 characters is stored hyphenated after its
                         // third character.
                         if (Common.Len(Wrkx) > 4 & k == 0)
                         {
-                            Wrkx = Common.Mid(Wrkx, (int)(1), (int)(3)) + "-" + Common.Mid(Wrkx, (int)(4), Common.Len(Wrkx) - ((int)(3)));
+                            Wrkx = Common.Mid(Wrkx, 1, 3) + "-" + Common.Mid(Wrkx, 4, Common.Len(Wrkx) - 3);
                         }
                     }
                     else
                     {
-                        HeadTbl.ISet((int)(5), FORM.fRetNm);
+                        HeadTbl.ISet(5, FORM.fRetNm);
                     }
-                    ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet((int)(5));
+                    ((TextBox)FDNo[C + 1, 0]).Text = HeadTbl.IGet(5);
                     // Clearing fRetNm here keeps a lookup name from being applied again on a later
                     // check.
                     FORM.fRetNm = "";
@@ -457,7 +457,7 @@ namespace CalvaNix
             }
             // Only cases that break reach this line. The default case and failed checks return
             // before it with R unchanged.
-            R = (int)(0);
+            R = 0;
         }
 
 

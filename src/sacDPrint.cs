@@ -1497,11 +1497,11 @@ namespace CalvaNix
             float intPanelW = p.Width;
             float intPanelH = p.Height;
             float fontSize = 1.0F;
-            float fStartY = (float)intPanelH;
+            float fStartY = intPanelH;
 
             // The font size comes from the first line's length plus one cell. Hensyuu pads both
             // address lines to the same length, so the first line stands for both.
-            fontSize = ((float)intPanelW) / (str[0].Length + 1);
+            fontSize = intPanelW / (str[0].Length + 1);
             System.Drawing.Font font = new System.Drawing.Font(FFace, fontSize, AFStyle, System.Drawing.GraphicsUnit.Pixel);
 
 
@@ -1546,10 +1546,10 @@ namespace CalvaNix
             float intPanelW = p.Width;
             float intPanelH = p.Height;
             float fontSize = 1.0F;
-            float fStartX = (float)intPanelW;
+            float fStartX = intPanelW;
             float fStartY = 1;
 
-            fontSize = (float)intPanelH / (str[0].Length + 1);
+            fontSize = intPanelH / (str[0].Length + 1);
             System.Drawing.Font font = new System.Drawing.Font(FFace, fontSize, AFStyle, System.Drawing.GraphicsUnit.Pixel);
 
             if (str[1].Length == 0)
@@ -2385,7 +2385,7 @@ namespace CalvaNix
                     BodyTbl.Next();
                     pd.PrintPage += new PrintPageEventHandler(pd_PrintPreview);
                     sapDPreview PrePrintDlg = new sapDPreview(this, BodyTbl, pd, _kara, _made);
-                    PrePrintDlg.ShowDialog((IWin32Window)FORM);
+                    PrePrintDlg.ShowDialog(FORM);
                     pd.PrintPage -= new PrintPageEventHandler(pd_PrintPreview);
 
                     // The preview dialog tells through bInsatu whether the user asked to print.

@@ -2314,7 +2314,7 @@ namespace CalvaNix
             ((TextBox)sender).BackColor = (Color)((TextBox)sender).Tag;
             ((Panel)((TextBox)sender).Parent).BackColor = (Color)((TextBox)sender).Tag;
 
-            fMouseLeave = (TextBox)sender;
+            fMouseLeave = sender;
         }
 
         // コンボボックス選択時

@@ -724,12 +724,12 @@ namespace CalvaNix
         /// <remarks></remarks>
         public void fsEventSet()
         {
-            ((sapForm)FORM).KeyDown += new KeyEventHandler(Form_KeyDown);
-            ((sapForm)FORM).MouseWheel += new MouseEventHandler(Form_MouseWheel);
+            FORM.KeyDown += new KeyEventHandler(Form_KeyDown);
+            FORM.MouseWheel += new MouseEventHandler(Form_MouseWheel);
             FORM.Activated += new EventHandler(Form_Activated);
             FORM.Closing += new System.ComponentModel.CancelEventHandler(Form_Closing);
             FORM.Closed += new EventHandler(Form_Closed);
-            fsEventSet_Com(((sapForm)FORM).Controls);
+            fsEventSet_Com(FORM.Controls);
         }
 
 
@@ -1078,7 +1078,7 @@ namespace CalvaNix
                             if (fResult != DialogResult.Yes)
                             {
                                 //再描画
-                                ((sapForm)FORM).Activate();
+                                FORM.Activate();
                                 step = ExecStep.NormalEnd;
                                 break;
                             }
@@ -1200,7 +1200,7 @@ namespace CalvaNix
                                     fsDelCancel();
 
                                     //再描画
-                                    ((sapForm)FORM).Activate();
+                                    FORM.Activate();
 
                                     step = ExecStep.NormalEnd;
                                     break;
@@ -1222,7 +1222,7 @@ namespace CalvaNix
                                 }
                                 fDelSw = false;
                                 fsTblClr(); //エリアクリア
-                                ((sapForm)FORM).Activate();
+                                FORM.Activate();
 
                                 step = ExecStep.ResetCursor;
                                 break;
@@ -1447,7 +1447,7 @@ namespace CalvaNix
                                 monthCalendar.Name = "monthCalendar";
                                 monthCalendar.TabIndex = 999;
                                 monthCalendar.DateSelected += new DateRangeEventHandler(Calendar_Select);
-                                ((sapForm)FORM).Controls.Add(monthCalendar);
+                                FORM.Controls.Add(monthCalendar);
                                 monthCalendar.BringToFront();
                                 if (Common.DateCheck(Common.DVal(FDNo[zCol, zRow].Text)))
                                 {
@@ -2192,7 +2192,7 @@ namespace CalvaNix
                                 {
                                     if (sender == FDNo[i, j])
                                     {
-                                        ((sapForm)FORM).F990.Text = Common.NFmt((decimal)(G1 + j - 1), 5, 0, 0, 0);
+                                        ((sapForm)FORM).F990.Text = Common.NFmt(G1 + j - 1, 5, 0, 0, 0);
                                     }
                                 }
                             }
@@ -2871,7 +2871,7 @@ namespace CalvaNix
 
         public void fsWindowClose()
         {
-            ((sapForm)FORM).Close();
+            FORM.Close();
         }
 
         /// <summary>
@@ -2884,13 +2884,13 @@ namespace CalvaNix
             string zPrgName = "";
 
             // For the screen named sapWkg the print object's text is shown after the name.
-            if (((sapForm)FORM).Name == "sapWkg")
+            if (FORM.Name == "sapWkg")
             {
-                zPrgName = ((sapForm)FORM).Name + "(" + Prt.ToString() + ")";
+                zPrgName = FORM.Name + "(" + Prt.ToString() + ")";
             }
             else
             {
-                zPrgName = ((sapForm)FORM).Name;
+                zPrgName = FORM.Name;
             }
 
             MessageBox.Show(FORM, zPrgName, "モジュール名",

@@ -299,12 +299,12 @@ namespace CalvaNix {
 		}
 		public void					fsEventSet() {
 			FORM.SuspendLayout();
-			((sapTVForm)FORM).KeyDown					+=new KeyEventHandler(Form_KeyDown);
-			((sapTVForm)FORM).MouseWheel				+=new MouseEventHandler(Form_MouseWheel);
+			FORM.KeyDown					+=new KeyEventHandler(Form_KeyDown);
+			FORM.MouseWheel				+=new MouseEventHandler(Form_MouseWheel);
 			FORM.Activated								+=new EventHandler(Form_Activated);
 			FORM.Closing								+=new System.ComponentModel.CancelEventHandler(Form_Closing);
 			FORM.Closed									+=new EventHandler(Form_Closed);
-			fsEventSet_Com(((sapTVForm)FORM).Controls);
+			fsEventSet_Com(FORM.Controls);
 			// ReadIni is expected to return "Default" for a missing key. Such values are left as
 			// designed.
 			string Top =CalvaNix.Common.ReadIni(FORM.Name, "TOP","JSRSYS.Ini");
@@ -599,7 +599,7 @@ namespace CalvaNix {
 					((sapTVForm)FORM).l999.Text="";
 					((sapTVForm)FORM).l990.Text="";
 					if(Gst==0) {fsFlatBlinkClr();} else {fsAllBlinkClr();}
-					fResult=MessageBox.Show((System.Windows.Forms.IWin32Window)FORM,
+					fResult=MessageBox.Show(FORM,
 							"データが削除されます。\n続行しますか？",
 							"継続の確認",
 							System.Windows.Forms.MessageBoxButtons.YesNo,
@@ -607,7 +607,7 @@ namespace CalvaNix {
 							System.Windows.Forms.MessageBoxDefaultButton.Button2);
 					if(fResult != System.Windows.Forms.DialogResult.Yes){
 						fsDelCancel();
-						((sapTVForm)FORM).Activate();
+						FORM.Activate();
 						ctl=P_IDLE;break;
 					}
 					// The table is cleared first. fDelSw tells fsUpdate that this save is a
@@ -618,7 +618,7 @@ namespace CalvaNix {
 					if(!fsUpdate()) {fDelSw=false; MsgNo=NGNO; fsMsgDsp(); bEventProcessing=false; return P_LIST;}
 					fDelSw	=false;
 					fsTblClr();
-					((sapTVForm)FORM).Activate();
+					FORM.Activate();
 					ctl=S_RESET;
 					break;
 					#endregion
@@ -767,7 +767,7 @@ namespace CalvaNix {
 							monthCalendar.Name			="monthCalendar";
 							monthCalendar.TabIndex		=999;
 							monthCalendar.DateSelected	+=new DateRangeEventHandler(Calendar_Select);
-							((sapTVForm)FORM).Controls.Add(monthCalendar);
+							FORM.Controls.Add(monthCalendar);
 							monthCalendar.BringToFront();
 							if(Common.DateCheck(Common.DVal(FDNo[wc,wg].Text))) {
 								// When the field holds a date, the selection covers the whole day,
@@ -1194,14 +1194,14 @@ namespace CalvaNix {
 					// Leaving entry with unsaved detail rows asks for confirmation. The default
 					// button is No.
 					if(EntrySw && BodyTbl.fDataMax>0) {
-						fResult=MessageBox.Show((System.Windows.Forms.IWin32Window)FORM,
+						fResult=MessageBox.Show(FORM,
 								"更新されていません。取消してよろしいですか？\n変更内容を取消しますか？",
 								"継続の確認",
 								System.Windows.Forms.MessageBoxButtons.YesNo,
 								System.Windows.Forms.MessageBoxIcon.Question,
 								System.Windows.Forms.MessageBoxDefaultButton.Button2);
 						if(fResult == System.Windows.Forms.DialogResult.No){
-							((sapTVForm)FORM).Activate();
+							FORM.Activate();
 							ctl=P_IDLE;break;
 						}
 					}
@@ -1290,7 +1290,7 @@ namespace CalvaNix {
 						for(i=Gst;i<=Ged;i++) {
 							for(j=1;j<=Ge;j++) {
 								if(sender==FDNo[i,j]) {
-									((sapTVForm)FORM).F990.Text=Common.NFmt((decimal)(G1+j-1), 5,0,0,0);
+									((sapTVForm)FORM).F990.Text=Common.NFmt(G1+j-1, 5,0,0,0);
 								}
 							}
 						}
@@ -1756,16 +1756,16 @@ namespace CalvaNix {
 			}
 		}
 		public	void				fsWindowClose() {
-			((sapTVForm)FORM).Close();
+			FORM.Close();
 		}
 		public	void				ProgramNameDsp() {
 			string wx;
-			if(((sapTVForm)FORM).Name=="sapWkg") {
-				wx=((sapTVForm)FORM).Name + "("+Prt.ToString()+")";
+			if(FORM.Name=="sapWkg") {
+				wx=FORM.Name + "("+Prt.ToString()+")";
 			}else {
-				wx=((sapTVForm)FORM).Name;
+				wx=FORM.Name;
 			}
-			MessageBox.Show((System.Windows.Forms.IWin32Window)FORM, wx, "モジュール名",
+			MessageBox.Show(FORM, wx, "モジュール名",
 				MessageBoxButtons.OK,MessageBoxIcon.Information);
 		}
 		#endregion
@@ -1897,7 +1897,7 @@ namespace CalvaNix {
 			#region WriteIniに書き込む
 			// Position and size are saved only in Normal state, so a maximized window does not
 			// overwrite the restored bounds.
-			if(((sapTVForm)FORM).WindowState.ToString() == "Normal") {
+			if(FORM.WindowState.ToString() == "Normal") {
 				Common.WriteIni(FORM.Name, "TOP", FORM.Top.ToString(), "JSRSYS.Ini");
 				Common.WriteIni(FORM.Name, "LEFT", FORM.Left.ToString(), "JSRSYS.Ini");
 				Common.WriteIni(FORM.Name, "WIDTH", FORM.Width.ToString(), "JSRSYS.Ini");
@@ -2059,7 +2059,7 @@ namespace CalvaNix {
 		public	void				Text_Leave(object sender,EventArgs e){
 			((TextBox)sender).BackColor=(Color)((Common.FIELDCOLOR)(((TextBox)sender).Tag)).Tag1;
 			((Panel)((TextBox)sender).Parent).BackColor=(Color)((Common.FIELDCOLOR)(((TextBox)sender).Tag)).Tag1;
-			fMouseLeave	=(TextBox)sender;
+			fMouseLeave	=sender;
 		}
 		public	override void		MenuItem_Click(Object sender,EventArgs e) {
 			Msg        =MSG_MENU;

@@ -177,9 +177,9 @@ namespace CalvaNix
             //ボタン初期化
             btnImageList.ImageSize = new System.Drawing.Size(8, 8);
             btnImageList.TransparentColor = Color.Magenta;
-            btnImageList.Images.Add((Image)Common.GetArrowBitmap(-1));
-            btnImageList.Images.Add((Image)Common.GetArrowBitmap(0));
-            btnImageList.Images.Add((Image)Common.GetArrowBitmap(1));
+            btnImageList.Images.Add(Common.GetArrowBitmap(-1));
+            btnImageList.Images.Add(Common.GetArrowBitmap(0));
+            btnImageList.Images.Add(Common.GetArrowBitmap(1));
             for (int i = 1; i <= 5; i++)
             {
                 fButton[i].ImageList = btnImageList;
