@@ -427,9 +427,7 @@ namespace CalvaNix
         // ****************************************************************
         public override void fsLogicCheck()
         {
-            int ckno = CKNo[C];
-
-            switch (ckno)
+            switch (CKNo[C])
             {
                 case 1: fsCheck0(); break;
                 case 2: fsCheck0(); break;

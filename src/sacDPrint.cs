@@ -165,9 +165,8 @@ namespace CalvaNix
             fANm2 = tmpA[4];
 
             // ページ数の表示
-            string strPage = BodyTbl.fAttPoint.ToString() + "/" + BodyTbl.fDataMax.ToString();
             // テキストボックスの値を変更
-            ((sapDPrint)FORM).LPage.Text = strPage;
+            ((sapDPrint)FORM).LPage.Text = BodyTbl.fAttPoint.ToString() + "/" + BodyTbl.fDataMax.ToString();
 
             fsReView();
         }
@@ -1221,7 +1220,7 @@ namespace CalvaNix
             ANo.Width = ParentPanel.Width / 2;
             ANo.Height = ParentPanel.Height / 16;
             ANo.Left = x + ParentPanel.Width / 4;
-            ANo.Top = y + ParentPanel.Height / 16; ;
+            ANo.Top = y + ParentPanel.Height / 16;
             if (ANo.Width < 4)
             {
                 ANo.Width = 4;
@@ -1436,9 +1435,8 @@ namespace CalvaNix
             // per box.
             if (Target == ANo)
             {
-                string tmpStr = no;
                 //文字を縦に描画
-                DrawStringFloatFormat(x, y, Common.FullStr(tmpStr), ANo, kaku, offSet, g);
+                DrawStringFloatFormat(x, y, Common.FullStr(no), ANo, kaku, offSet, g);
 
                 // A non-default cursor marks the box as being dragged, which triggers the corner
                 // markers.
@@ -1453,8 +1451,7 @@ namespace CalvaNix
                 string[] tmpStr;
                 if (Target == APanel1)
                 {
-                    string[] astr = { add1, add2 };
-                    tmpStr = astr;
+                    tmpStr = new string[] { add1, add2 };
 
                     if (_kakikata)
                     {
@@ -1472,8 +1469,7 @@ namespace CalvaNix
                 }
                 else if (Target == APanel2)
                 {
-                    string[] astr = { nm1, nm2 };
-                    tmpStr = astr;
+                    tmpStr = new string[] { nm1, nm2 };
                     if (_kakikata)
                     {
                         YokoPaint(x, y, tmpStr, APanel2, g);
@@ -1547,7 +1543,6 @@ namespace CalvaNix
             float intPanelH = p.Height;
             float fontSize = 1.0F;
             float fStartX = intPanelW;
-            float fStartY = 1;
 
             fontSize = intPanelH / (str[0].Length + 1);
             System.Drawing.Font font = new System.Drawing.Font(FFace, fontSize, AFStyle, System.Drawing.GraphicsUnit.Pixel);
@@ -2575,7 +2570,6 @@ namespace CalvaNix
             HeadTbl.Clear();                                                                //ヘッダーテーブルクリア
             BodyTbl.Clear();                                                                //ボディーテーブルクリア
 
-            new sacStrLst();                                                                //ヘッダテーブル作業用
 
             //SACCヨウシトハイチヘンシュウ 03/02/10
             ZALRAVEX.KeySet(new int[] { 1, 2, 3 });

@@ -807,7 +807,6 @@ namespace CalvaNix
             bEventProcessing = true;
 
             int zRow, zCol;
-            Control zCtl;
             int[] zPoint; //対象の位置を格納する為の変数
             ExecStep step;
 
@@ -1439,8 +1438,7 @@ namespace CalvaNix
                             if (Typ[C] == 3)
                             {
                                 monthCalendar = new MonthCalendar();
-                                zCtl = FDNo[zCol, zRow];
-                                zPoint = Common.FormLocation(zCtl);
+                                zPoint = Common.FormLocation(FDNo[zCol, zRow]);
                                 // Placed just below the field's parent panel, using coordinates
                                 // relative to the form.
                                 monthCalendar.Location = new Point(zPoint[0], zPoint[1] + FDNo[zCol, zRow].Parent.Height);

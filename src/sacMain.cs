@@ -125,8 +125,7 @@ namespace CalvaNix
 			// The list name is the file name without its folder and without a trailing ".CSV".
 			if ( Common.Len( filepath ) > 4 )
 			{
-				string str4 = Common.Mid( str, Common.Len( str ) - 3, 4 );
-				if ( str4.ToUpper() == ".CSV" )
+				if ( Common.Mid( str, Common.Len( str ) - 3, 4 ).ToUpper() == ".CSV" )
 					str = Common.Mid( filepath, 1, Common.Len( filepath ) - 4 );
 			}
 			for ( int i = Common.Len(str); i > 0; i-- )
@@ -1285,9 +1284,7 @@ namespace CalvaNix
 
 		public override int fsEntrySelect( object sender )
 		{
-			int m = C;
-
-			switch ( m )
+			switch ( C )
 			{
 			case 4:
 				// A 7-character return is shown as three characters, a hyphen, then four

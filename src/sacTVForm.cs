@@ -397,7 +397,6 @@ namespace CalvaNix {
 			}
 			bEventProcessing	=true;
 			int i,j,k;
-			Control swControl;
 			int[] RectArray;
 			bool rw_bool;
 			int wg=0,wc=0;
@@ -761,8 +760,7 @@ namespace CalvaNix {
 						fCalendar	="";
 						if(Typ[C]==3) {
 							monthCalendar				=new MonthCalendar();
-							swControl					=FDNo[wc,wg];
-							RectArray					=Common.FormLocation(swControl);
+							RectArray					=Common.FormLocation(FDNo[wc,wg]);
 							monthCalendar.Location		=new Point(RectArray[0], RectArray[1]+FDNo[wc,wg].Parent.Height);
 							monthCalendar.Name			="monthCalendar";
 							monthCalendar.TabIndex		=999;

@@ -503,7 +503,7 @@ namespace CalvaNix
             // Lets docking layout settle so the final GetLine counts rows against the real panel
             // height.
             Application.DoEvents();
-            wgHeight = GetLine();
+            GetLine();
             Entry.Msg = 47;
             Entry.fPoint = Entry.fsExecute(Entry.fPoint, this);
         }

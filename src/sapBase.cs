@@ -32,10 +32,6 @@ namespace CalvaNix
 		//-----------------------------------------
 		protected override void WndProc(ref Message m)
 		{
-			int			Ecd = m.Msg;
-			IntPtr		WPm = m.WParam;
-			IntPtr		LPm = m.LParam;
-
 			// Every message, including the handled system commands, still reaches base.WndProc.
 			switch (m.Msg)
 			{
@@ -50,7 +46,7 @@ namespace CalvaNix
 						((Form)this.Tag).Enabled = true;
 						// The owner is enabled only for the duration of the forwarded message, so
 						// it minimizes along with this form and is then disabled and hidden again.
-						Common.SendMsg(((Form)this.Tag).Handle, Ecd, WPm, LPm);
+						Common.SendMsg(((Form)this.Tag).Handle, m.Msg, m.WParam, m.LParam);
 						((Form)this.Tag).Enabled = false;
 						((Form)this.Tag).Visible = false;
 					}
@@ -65,7 +61,7 @@ namespace CalvaNix
 						// The owner is made visible before the restore command is forwarded, so it
 						// comes back with this form; afterwards it is disabled again so that input
 						// stays on this form.
-						Common.SendMsg(((Form)this.Tag).Handle, Ecd, WPm, LPm);
+						Common.SendMsg(((Form)this.Tag).Handle, m.Msg, m.WParam, m.LParam);
 						((Form)this.Tag).Enabled = false;
 					}
 				}

@@ -165,7 +165,7 @@ namespace CalvaNix
             // Lets the new layout settle before rows are counted again and the logic class is told
             // the size changed.
             System.Windows.Forms.Application.DoEvents();
-            w = GetLine();
+            GetLine();
             Entry.Msg = 47;
             Entry.fPoint = Entry.fsExecute(Entry.fPoint, this);
         }
