@@ -26,8 +26,8 @@ namespace CalvaNix
 
         /// <summary>WM_SYSCOMMAND（sapBase.WndProc）</summary>
         public const int WM_SYSCOMMAND = 0x0112;
-        const int SC_MINIMIZE = 0xF020;
-        const int SC_RESTORE = 0xF120;
+        public const int SC_MINIMIZE = 0xF020;
+        public const int SC_RESTORE = 0xF120;
 
         /// <summary>
         /// 項目の色の退避場所。Tag1 = フォーカス前の色、Tag2 = 通常の色。

@@ -384,9 +384,9 @@ namespace CalvaNix {
 		/// </summary>
 		public override int			fsExecute(int point,Object sender) {
 			// At P_START, only an event raised by the form itself may start the flow. Events from
-			// child controls before that are ignored and keep the state at 0.
-			if(point==0 && sender != FORM) {
-				return 0;
+			// child controls before that are ignored and keep the state at P_START.
+			if(point==P_START && sender != FORM) {
+				return P_START;
 			}
 			// Reentrancy guard. Handlers such as Focus, MessageBox and Activate can raise new
 			// events while the loop is running. Those events return the same state unchanged
@@ -1503,7 +1503,7 @@ namespace CalvaNix {
 				case S_CLOSE:
 					fsWindowClose();
 					bEventProcessing	=false;
-					return 0;
+					return P_START;
 				default:
 					ctl=S_CLEARALL;
 					break;

@@ -36,8 +36,7 @@ namespace CalvaNix
 			switch (m.Msg)
 			{
 			case Common.WM_SYSCOMMAND:
-				//  SC_MINIMIZE
-				if (m.WParam.ToInt32() == 0xf020)
+				if (m.WParam.ToInt32() == Common.SC_MINIMIZE)
 				{
 					// Tag holds the owning form; a Tag that is not a Form throws an
 					// InvalidCastException here.
@@ -51,8 +50,7 @@ namespace CalvaNix
 						((Form)this.Tag).Visible = false;
 					}
 				}
-				//  SC_RESTORE
-				if (m.WParam.ToInt32() == 0xf120)
+				if (m.WParam.ToInt32() == Common.SC_RESTORE)
 				{
 					if(this.Tag != null)
 					{
