@@ -11,9 +11,9 @@ namespace CalvaNix
 	public class sapForm : sapBase
 	{
 		/// <summary>
-		/// Holds the hidden radio button index.
+		/// Number of whole detail rows that fit the body panel (GetLine sets it).
 		/// </summary>
-		public int fWgLine = 0;	//	隠し用ラジオボタン退避用
+		public int fWgLine = 0;
 
 		/// <summary>
 		/// 必要なデザイナ変数です。
