@@ -69,7 +69,7 @@ namespace CalvaNix
             // apply to an existing control.
             FDNo[1, 0] = ((sapDHelp)FORM).DummyText;
 
-            for (int i = 1; i < 1; i++)
+            for (int i = 1; i <= GYOMAX; i++)
             {
                 System.Windows.Forms.TextBox WkJBox = (System.Windows.Forms.TextBox)FDNo[i, 0];
                 WkJBox.BackColor = System.Drawing.Color.White;

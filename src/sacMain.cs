@@ -1890,24 +1890,24 @@ namespace CalvaNix
 					}
 					if ( FORM.fRetNm == "" )
 					{
-						int			hMin = Common.Pos( Wrkx, "-", 1 );
-						string		nYusin = "";
+						int			hyphenPos = Common.Pos( Wrkx, "-", 1 );
+						string		bareCode = "";
 
 						// The hyphen is removed before the lookup, so YBM is searched by the bare
 						// 7-digit code. The address is built from YBM fields 7, 8 and 9.
-						if ( hMin > 0 )
-							nYusin = Common.Mid( Wrkx, 1, hMin - 1 ) + Common.Mid( Wrkx, hMin + 1, Common.Len( Wrkx ) - hMin );
+						if ( hyphenPos > 0 )
+							bareCode = Common.Mid( Wrkx, 1, hyphenPos - 1 ) + Common.Mid( Wrkx, hyphenPos + 1, Common.Len( Wrkx ) - hyphenPos );
 						else
-							nYusin = Wrkx;
+							bareCode = Wrkx;
 
-						if ( YBM.Search( nYusin ) )
+						if ( YBM.Search( bareCode ) )
 							BodyTbl.ISet( 5, YBM.IGet(7) + YBM.IGet(8) + YBM.IGet(9) );
 						else
 							BodyTbl.ISet( 5, "" );
 
 						// A bare code is shown with a hyphen after the third digit. Example:
 						// "1500001" becomes "150-0001".
-						if ( Common.Len( Wrkx ) > 4 && hMin == 0 )
+						if ( Common.Len( Wrkx ) > 4 && hyphenPos == 0 )
 							Wrkx = Common.Mid( Wrkx, 1, 3 ) + "-" + Common.Mid( Wrkx, 4, Common.Len( Wrkx ) - 3 );
 					}
 					else
