@@ -153,6 +153,12 @@ namespace CalvaNix
             return NFmt(v, digits, 0, 0, 1);
         }
 
+        /// <summary>キーが選択範囲に上書きされた後のテキスト（数値項目のキー入力判定用）</summary>
+        public static string TypedText(TextBox box, char key)
+        {
+            return box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, key.ToString());
+        }
+
         /// <summary>
         /// 数値（日付）項目の入力途中の文字として正しいか。半角数字と先頭の "-"、"." 1 個、","、"/"。
         /// </summary>

@@ -1934,7 +1934,7 @@ namespace CalvaNix
                 if (e.KeyChar != '\r' && e.KeyChar != '\x1b' && e.KeyChar != '\b' && e.KeyChar != '\t')
                 {
                     // This tests the text as it would be with the key typed over the selection.
-                    if (!Common.NumCheck(((TextBox)sender).Text.Remove(((TextBox)sender).SelectionStart, ((TextBox)sender).SelectionLength).Insert(((TextBox)sender).SelectionStart, e.KeyChar.ToString())))
+                    if (!Common.NumCheck(Common.TypedText((TextBox)sender, e.KeyChar)))
                     {
                         e.Handled = true;
                     }

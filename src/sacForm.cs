@@ -3054,7 +3054,7 @@ namespace CalvaNix
                 }
                 else
                 {
-                    if (Common.NumCheck(((TextBox)sender).Text.Remove(((TextBox)sender).SelectionStart, ((TextBox)sender).SelectionLength).Insert(((TextBox)sender).SelectionStart, e.KeyChar.ToString())) == false)
+                    if (Common.NumCheck(Common.TypedText((TextBox)sender, e.KeyChar)) == false)
                     {
                         e.Handled = true; //キーイベントキャンセル
                     }

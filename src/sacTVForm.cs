@@ -1856,7 +1856,7 @@ namespace CalvaNix {
 			if(Typ[C]==0 || Typ[C]==3) {
 				if(e.KeyChar!='\r' && e.KeyChar!='\u001b'
 						&& e.KeyChar!='\b' && e.KeyChar!='\t') {
-					if(!Common.NumCheck(((TextBox)sender).Text.Remove(((TextBox)sender).SelectionStart, ((TextBox)sender).SelectionLength).Insert(((TextBox)sender).SelectionStart, e.KeyChar.ToString()))) {
+					if(!Common.NumCheck(Common.TypedText((TextBox)sender, e.KeyChar))) {
 						e.Handled=true;
 					}else{
 						e.Handled=false;
